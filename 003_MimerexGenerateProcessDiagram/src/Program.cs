@@ -350,9 +350,7 @@ name.
 
                     foreach(int beginId in transitionToAll)
                     {
-                        // Arguments go by position: the method's second parameter receives
-                        // closedStateId and its third resolvedStateId.
-                        proccesDrawer.ConnectWithOthers(beginId, closedStateId, resolvedStateId);
+                        proccesDrawer.ConnectWithOthers(beginId, resolvedStateId, closedStateId);
                     }
 
                     //if last state has 'Close after solution' set

@@ -315,6 +315,7 @@ namespace ValnoRa
             this.masterSource.DataMember = "tApprovalSchema";
             this.masterSource.DataSource = this.approvalSchemaDataSet;
             this.masterSource.CurrentChanged += new System.EventHandler(this.masterSource_CurrentChanged);
+            this.masterSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.source_ListChanged);
             // 
             // approvalSchemaDataSet
             // 
@@ -366,6 +367,7 @@ namespace ValnoRa
             this.nameEdit.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.masterSource, "sApprovalSchema", true));
             this.nameEdit.Name = "nameEdit";
             this.nameEdit.TextChanged += new System.EventHandler(this.nameEdit_TextChanged);
+            this.nameEdit.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.nameEdit_KeyPress);
             // 
             // detailGrid
             // 
@@ -396,9 +398,9 @@ namespace ValnoRa
             // 
             // detailSource
             // 
-            this.detailSource.DataMember = "FK_tApprovalSchemaItem_liApprovalSchemaItemApprovalSchemaId";
             this.detailSource.DataSource = this.masterSource;
-            this.detailSource.Sort = "iApprovalSchemaItemOrder";
+            this.detailSource.DataMember = "FK_tApprovalSchemaItem_liApprovalSchemaItemApprovalSchemaId";
+            this.detailSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.source_ListChanged);
             // 
             // detailToolStrip
             // 

@@ -35,7 +35,7 @@ namespace ValnoRa
             descriptionEdit.KeyDown += Program.Ctrl_A_KeyDown_Fix;
 
             // Sort datatable to display in correct order
-            approvalSchemaDataSet.tApprovalSchemaItem.DefaultView.Sort = "iApprovalSchemaItemOrder";
+            approvalSchemaDataSet.DefaultViewManager.DataViewSettings[approvalSchemaDataSet.tApprovalSchemaItem].Sort = "iApprovalSchemaItemOrder";
 
             // Recall last setting
             if (Properties.Settings.Default.ApprovalSchemaForm != null)
@@ -296,6 +296,9 @@ namespace ValnoRa
                 if (!step.IsliApprovalSchemaItemAuthorityRoleIdNull()) {
                     newStepRow.liApprovalSchemaItemAuthorityRoleId = step.liApprovalSchemaItemAuthorityRoleId;
                 }
+                if (!step.IsnExpirationHoursNull()) {
+                    newStepRow.nExpirationHours = step.nExpirationHours;
+                }
                 newStepRow.bApprovalSchemaItemAuthorityManagerOfUser = step.bApprovalSchemaItemAuthorityManagerOfUser;
                 newStepRow.bApprovalSchemaItemAuthorityRootManagerOfUser = step.bApprovalSchemaItemAuthorityRootManagerOfUser;
                 newStepRow.AuthorityRequester = step.AuthorityRequester;
@@ -320,6 +323,28 @@ namespace ValnoRa
         private void masterSource_CurrentChanged(object sender, EventArgs e)
         {
             UpdateDetailButtons();
+        }
+
+        /// <summary>
+        /// Keeps the grids in step with their lists
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void source_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            DataGridView grid = sender == masterSource ? masterGrid : detailGrid;
+
+            // The step list changes its properties when a schema first becomes current, and the
+            // grid binds its columns again to them.
+            if (e.ListChangedType == ListChangedType.PropertyDescriptorChanged) {
+                grid.DataSource = null;
+                grid.DataSource = sender;
+            }
+            // A new row is announced as added again when it is committed, and the grid then lists
+            // its rows again.
+            else if (e.ListChangedType == ListChangedType.ItemAdded && grid.Rows.Count > ((BindingSource)sender).Count) {
+                ((BindingSource)sender).ResetBindings(false);
+            }
         }
 
         /// <summary>
@@ -458,6 +483,7 @@ namespace ValnoRa
             // Adding through detailSource ties the new step to the current schema through the
             // relation that detailSource is bound to.
             ApprovalSchemaDataSet.tApprovalSchemaItemRow newStep = (detailSource.AddNew() as DataRowView).Row as ApprovalSchemaDataSet.tApprovalSchemaItemRow;
+            detailSource.Position = detailSource.Count - 1;
             newStep.iApprovalSchemaItemOrder = orderNum;
 
             return newStep;
@@ -670,6 +696,7 @@ namespace ValnoRa
             // AddNew starts an uncommitted row. Setting the bound check box before EndEdit makes
             // AutoApproveStepsSameApprover true in the committed row.
             masterSource.AddNew();
+            masterSource.Position = masterSource.Count - 1;
             saveButton.Enabled = true;
             autoApproveSameApproverCheck.Checked = true;
             this.masterSource.EndEdit();
@@ -790,7 +817,7 @@ namespace ValnoRa
                     StringBuilder tooltip = new StringBuilder();
                     tooltip.Append(Localization.DefaultFor);
                     foreach (DataRow row in stateRows) {
-                        ApprovalSchemaDataSet.TicketTypeRow type = row.GetChildRows("FK_TicketState_TicketTypeId")[0] as ApprovalSchemaDataSet.TicketTypeRow;
+                        ApprovalSchemaDataSet.TicketTypeRow type = row.GetParentRow("FK_TicketState_TicketTypeId") as ApprovalSchemaDataSet.TicketTypeRow;
                         ApprovalSchemaDataSet.TicketStateRow state = (ApprovalSchemaDataSet.TicketStateRow)row;
                         // Only approval states that start automatically and are not removed count
                         // as defaults.

@@ -242,9 +242,8 @@ namespace ValnoRa
             // 
             // tColumnValueBindingSource
             // 
-            this.tColumnValueBindingSource.DataMember = "tColumn_tColumnValue";
             this.tColumnValueBindingSource.DataSource = this.tColumnBindingSource;
-            this.tColumnValueBindingSource.Sort = "nOrder ASC";
+            this.tColumnValueBindingSource.DataMember = "tColumn_tColumnValue";
             // 
             // typeCombo
             // 
@@ -294,7 +293,6 @@ namespace ValnoRa
             // 
             this.tTableBindingSource.DataMember = "tTable";
             this.tTableBindingSource.DataSource = this.customColumnDataSet;
-            this.tTableBindingSource.Sort = "sTable";
             // 
             // lengthTextBox
             // 

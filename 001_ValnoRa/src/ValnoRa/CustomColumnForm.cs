@@ -63,6 +63,9 @@ namespace ValnoRa
             this._customColumnId = customColumnId;
             InitializeComponent();
             tColumnTableAdapter.Connection.ConnectionString = tColumnValueTableAdapter.Connection.ConnectionString = tHdSectionTableAdapter.Connection.ConnectionString = Settings.ConnectionString;
+            // Sorted here: Mono's BindingSource takes no Sort while initializing, and a related list gets its order from the view settings.
+            customColumnDataSet.DefaultViewManager.DataViewSettings[customColumnDataSet.tColumnValue].Sort = "nOrder ASC";
+            tTableBindingSource.Sort = "sTable";
 
             this.customColumnDataSet.tTable.Fill();
             this.tTableBindingSource.Position = 1;
@@ -157,6 +160,8 @@ namespace ValnoRa
                     _customColumnId = newRow.iColumnId;
                 }
             }
+            // Under Mono the combos take the row's values only once shown, and the value list under the row is only built on a reset.
+            Load += (sender, e) => tColumnBindingSource.ResetBindings(false);
             string type = this.customColumnDataSet.tType.sTypeColumn.ToString();
             this.groupBox1.Enabled = false;
                 if (type == "nvarchar" || type == "int")
@@ -226,6 +231,8 @@ namespace ValnoRa
 
         private void buttonOk_Click(object sender, EventArgs e)
         {
+            // Shown modally, the button's own DialogResult closes it (Mono runs FormClosing right there); closing again would drop a refused save.
+            if (this.Modal) return;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
@@ -337,6 +344,13 @@ namespace ValnoRa
 
                 try
                 {
+                    // A new column is added to its table too, the name bracketed as the remove path does.
+                    if (Inserting)
+                        using (SqlConnection sqlConnection = new SqlConnection(Settings.ConnectionString))
+                        {
+                            sqlConnection.Open();
+                            new SqlCommand(string.Format("ALTER TABLE {0} ADD [{1}] {2}{3}", row.sTable, row.sColumn.Replace("]", "]]"), row.sType, row.IsnLengthNull() ? "" : "(" + (row.nLength == -1 ? "max" : row.nLength.ToString()) + ")"), sqlConnection).ExecuteNonQuery();
+                        }
                     // The column row is saved outside the value transaction. If saving the values
                     // fails afterwards, the column stays saved.
                     tColumnTableAdapter.Update(customColumnDataSet.tColumn);

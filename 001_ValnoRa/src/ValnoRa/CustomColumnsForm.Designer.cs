@@ -107,7 +107,6 @@ namespace ValnoRa
             // 
             this.tTableBindingSource.DataMember = "tTable";
             this.tTableBindingSource.DataSource = this.customColumnsDataSet;
-            this.tTableBindingSource.Sort = "sTable";
             // 
             // customColumnsDataSet
             // 
@@ -116,9 +115,8 @@ namespace ValnoRa
             // 
             // tColumnBindingSource
             // 
-            this.tColumnBindingSource.DataMember = "tTable_tColumn";
             this.tColumnBindingSource.DataSource = this.tTableBindingSource;
-            this.tColumnBindingSource.Sort = "nOrder";
+            this.tColumnBindingSource.DataMember = "tTable_tColumn";
             // 
             // grid
             // 
@@ -236,7 +234,6 @@ namespace ValnoRa
             // 
             this.tAllColumnsBindingSource.DataMember = "tColumn";
             this.tAllColumnsBindingSource.DataSource = this.customColumnsDataSet;
-            this.tAllColumnsBindingSource.Sort = "sTable, nOrder";
             // 
             // ttErrorMsg
             // 

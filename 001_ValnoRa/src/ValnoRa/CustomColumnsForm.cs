@@ -17,10 +17,15 @@ namespace ValnoRa
             InitializeComponent();
             // Must follow InitializeComponent, which creates the adapter, and precede every Fill.
             tColumnTableAdapter.Connection.ConnectionString = Settings.ConnectionString;
+            // Sorted here: Mono's BindingSource takes no Sort while initializing, and a related list gets its order from the view settings.
+            customColumnsDataSet.DefaultViewManager.DataViewSettings[customColumnsDataSet.tColumn].Sort = "nOrder";
+            tAllColumnsBindingSource.Sort = "sTable, nOrder";
 
             // tTable feeds the table combo and the tTable_tColumn relation; tColumn is filled
             // later, in Load.
             customColumnsDataSet.tTable.Fill();
+            // Sorting the filled tables also gives Mono's tColumnBindingSource its related list.
+            tTableBindingSource.Sort = "sTable";
 
             if (Properties.Settings.Default.CustomColumnsForm != null)
                 Properties.Settings.Default.CustomColumnsForm.SetupForm(this);
@@ -160,8 +165,8 @@ namespace ValnoRa
                         // One DROP per row; the grid row goes only after its own DROP has run.
                         sc.ExecuteNonQuery();
 
-                        // odstraneni oznaceneho radku z gridu
-                        grid.Rows.Remove(row);
+                        // odstraneni oznaceneho radku z gridu (through its data row: Mono's grid would drop only the grid row)
+                        ((DataRowView)row.DataBoundItem).Delete();
                     }
                     // oznaceni sloupcu v tabulce tColumn jako odstranenych
                     sc = new SqlCommand(string.Format("UPDATE tColumn SET Removed = iColumnId WHERE iColumnId in ({0})", iColumnIdList), sq);

@@ -76,7 +76,7 @@ namespace ValnoRa
             // OpenRadio
             // 
             resources.ApplyResources(this.OpenRadio, "OpenRadio");
-            this.OpenRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.ExceptionBindingSource, "bOpen", true));
+            this.OpenRadio.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.ExceptionBindingSource, "bOpen", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.OpenRadio.Name = "OpenRadio";
             this.OpenRadio.UseVisualStyleBackColor = true;
             // 
@@ -115,7 +115,7 @@ namespace ValnoRa
             // ToDateTime
             // 
             resources.ApplyResources(this.ToDateTime, "ToDateTime");
-            this.ToDateTime.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.ExceptionBindingSource, "dTo", true));
+            this.ToDateTime.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.ExceptionBindingSource, "dTo", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.ToDateTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.ToDateTime.Name = "ToDateTime";
             this.ToDateTime.Validating += new System.ComponentModel.CancelEventHandler(this.FromDateTime_Validating);

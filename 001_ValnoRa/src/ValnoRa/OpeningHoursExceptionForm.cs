@@ -1,9 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Mimerex.Hd.HdGlobal;
-
-using Mon;
 
 namespace ValnoRa
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Mimerex.Hd.HdGlobal;
 
 namespace ValnoRa
 {
@@ -51,6 +50,7 @@ namespace ValnoRa
             // AddNew makes the pending row current. The defaults give a one-day span that already
             // passes the dialog's start-before-end check.
             var newRow = openingHoursBindSource.AddNew();
+            openingHoursBindSource.Position = openingHoursBindSource.IndexOf(newRow); // Mono leaves it unmoved
             OpeningHoursDataSet.tOpeningHoursExceptionRow noteRow =
                 OpeningHoursDataSet.tOpeningHoursExceptionRow.Get(openingHoursBindSource.Current);
             noteRow.dFrom = DateTime.Now;
@@ -68,7 +68,9 @@ namespace ValnoRa
                 // discarded row.
                 openingHoursBindSource.SuspendBinding();
                 openingHoursBindSource.CancelEdit();
-                openingHoursBindSource.Remove(newRow);
+                // Under Mono CancelEdit has already dropped the new row.
+                if (openingHoursBindSource.Contains(newRow))
+                    openingHoursBindSource.Remove(newRow);
                 openingHoursBindSource.ResumeBinding();
             }
         }

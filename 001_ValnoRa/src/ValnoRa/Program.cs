@@ -109,8 +109,7 @@ namespace ValnoRa
 
       try
       {
-        // Matching ignores case; an unrecognised name opens the main window. A null StartFunction
-        // throws here and only the message box is shown.
+        // Matching ignores case; an unrecognised name opens the main window.
         switch (Settings.StartFunction.ToLower())
         {
           case "approvalschemas":

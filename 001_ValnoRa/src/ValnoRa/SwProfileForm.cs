@@ -44,6 +44,9 @@ namespace ValnoRa
             // Culture is set first so that ApplyResources in InitializeComponent loads the
             // resources for that culture.
             InitializeComponent();
+            // Mono drops the relation DataMembers set while bsProfile was still initializing.
+            bsProfProdFilt.DataMember = "FK_tSwProfileProduct_liSwProfileId";
+            bsProfProfFlt.DataMember = "FK_tSwProfileSwProfile_liSwProfileId";
         }
 
         private void SetLocale(CultureInfo cultureInfo)
@@ -169,6 +172,8 @@ namespace ValnoRa
             drNewView["bMemberSwProfile"] = false;
             drNewView["binSubImage"] = ilSwProfile.Images[0];
             drNewView.EndEdit();
+            // Mono's grid shows the committed new row twice until its list is reset.
+            bsProfile.ResetBindings(false);
             DataChanged(true);
 
             // The edit form works on bsProfile.Current, so the new row must be made current first.

@@ -104,6 +104,7 @@ namespace Mimerex.Admin
             this.nameDataGridViewTextBoxColumn,
             this.stateDataGridViewTextBoxColumn,
             this.poznamka});
+            this.dataGridView1.ContextMenuStrip = this.menuList;
             this.dataGridView1.DataSource = this.computerBindingSource;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowHeadersVisible = false;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Data.SqlClient;
 using System.Management;
 using System.Net.NetworkInformation;
@@ -363,9 +364,9 @@ namespace Mimerex.Admin
             // Disabled here because the timer enables it again at the end if any failures remain.
             // Cached passwords are kept, unlike the try-again button.
             _tryAgainButton.Enabled = false;
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            // Taken first: each state change refreshes the grid, whose rows then hold no computer.
+            foreach (Computer comp in dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(row => (Computer)row.DataBoundItem).ToList())
             {
-                Computer comp = (Computer)row.DataBoundItem;
                 switch (comp.State)
                 {
                     case Computer.ComputerState.WMIAccessDenied:
@@ -386,9 +387,9 @@ namespace Mimerex.Admin
 
         private void menuItemAbort_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in dataGridView1.SelectedRows)
+            // Taken first: each state change refreshes the grid, whose rows then hold no computer.
+            foreach (Computer comp in dataGridView1.SelectedRows.Cast<DataGridViewRow>().Select(row => (Computer)row.DataBoundItem).ToList())
             {
-                Computer comp = (Computer)row.DataBoundItem;
                 switch (comp.State)
                 {
                     case Computer.ComputerState.Waiting:

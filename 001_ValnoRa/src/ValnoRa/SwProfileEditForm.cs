@@ -79,6 +79,8 @@ namespace ValnoRa
             tbNotes.KeyDown += new KeyEventHandler(Program.Ctrl_A_KeyDown_Fix);
             chbSubProfile.DataBindings.Add(new Binding("Checked", _bsProf.Current, "bMemberSwProfile"));
 
+            // Mono regenerates auto-generated columns when a grid's handle is created, so the handles come first.
+            IntPtr hGrid = dgvProfileProduct.Handle; hGrid = dgvMemberProfiles.Handle;
             dgvProfileProduct.DataSource = _bsProfProdFilt;
             dgvProfileProduct.Columns["txtProductName"].HeaderText = Localization.Name;
             dgvProfileProduct.Columns["txtProductName"].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -99,7 +101,7 @@ namespace ValnoRa
             // This replaces the generated binImage column with an image column bound to the same
             // field and shown first.
             dgvMemberProfiles.Columns.Remove("binImage");
-            int nColIdx = dgvMemberProfiles.Columns.Add(new DataGridViewImageColumn());
+            int nColIdx = dgvMemberProfiles.Columns.Add(new DataGridViewImageColumn { DataPropertyName = "binImage" });
             dgvMemberProfiles.Columns[nColIdx].HeaderText = "";
             dgvMemberProfiles.Columns[nColIdx].Name = "binImage";
             dgvMemberProfiles.Columns[nColIdx].Width = 25;
@@ -113,7 +115,7 @@ namespace ValnoRa
 
             //creates presence image column
             dgvProfileProduct.Columns.Remove("binImage");
-            nColIdx = dgvProfileProduct.Columns.Add(new DataGridViewImageColumn());
+            nColIdx = dgvProfileProduct.Columns.Add(new DataGridViewImageColumn { DataPropertyName = "binImage" });
             dgvProfileProduct.Columns[nColIdx].HeaderText = "";
             dgvProfileProduct.Columns[nColIdx].Name = "binImage";
             dgvProfileProduct.Columns[nColIdx].Width = 25;
@@ -210,6 +212,7 @@ namespace ValnoRa
             // EndEdit commits the row started by AddNew. Without it the row stays pending and can
             // be cancelled.
             newRow.EndEdit();
+            bsProfProfFlt.ResetBindings(false);
 
             RefreshSubProfilesImages();
 
@@ -224,6 +227,8 @@ namespace ValnoRa
             // there either way.
             bsProfProfFlt.EndEdit();
             bsProfileProdFilt.EndEdit();
+            // The closed dialog's grids must not follow the shared sources any more (Mono throws there).
+            dgvProfileProduct.DataSource = dgvMemberProfiles.DataSource = null;
         }
 
 
@@ -267,21 +272,21 @@ namespace ValnoRa
 
         private void tbProfName_TextChanged(object sender, EventArgs e)
         {
-            frmProfiles.EnableSave = true;
+            if (frmProfiles != null) frmProfiles.EnableSave = true;
         }
 
 
 
         private void tbDesc_TextChanged(object sender, EventArgs e)
         {
-            frmProfiles.EnableSave = true;
+            if (frmProfiles != null) frmProfiles.EnableSave = true;
         }
 
 
 
         private void tbNotes_TextChanged(object sender, EventArgs e)
         {
-            frmProfiles.EnableSave = true;
+            if (frmProfiles != null) frmProfiles.EnableSave = true;
         }
 
 
