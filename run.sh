@@ -11,7 +11,7 @@ port=${MIMEREX_PORT:-14330}
 db=${MIMEREX_DB:-data/mimerex.db}
 conn="Data Source=127.0.0.1,$port;Initial Catalog=mimerex;User ID=mimerex;Password=mimerex;"
 if ! (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null; then
-  mkdir -p "$(dirname "$db")"
+  mkdir -p data "$(dirname "$db")"
   nohup dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port "$port" --user mimerex --password mimerex \
     --db "$db" --schema 002_Mimerex/db/mimerex.sql > data/sqlserver.log 2>&1 &
   until grep -q Listening data/sqlserver.log 2>/dev/null; do sleep 0.2; done

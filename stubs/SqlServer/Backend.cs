@@ -9,7 +9,7 @@ using SQLitePCL;
 namespace SqlServerStandIn;
 
 /// <summary>Result column types, in SQL Server's order of precedence (lowest first).</summary>
-enum T { VarBinary, NVarChar, Guid, Bit, TinyInt, SmallInt, Int, BigInt, Decimal, Real, Float, DateTime }
+enum T { VarBinary, NVarChar, Bit, TinyInt, SmallInt, Int, BigInt, Decimal, Real, Float, DateTime }
 
 sealed class Col { public string Name; public T Type; public bool Max; public byte Scale; }
 
@@ -31,6 +31,7 @@ sealed class Backend : IDisposable
         db = conn.Handle;
         raw.sqlite3_busy_timeout(db, 30000);
         Run("PRAGMA journal_mode=WAL", null, null);
+        Run("PRAGMA legacy_alter_table=ON", null, null); // a column that a view names can be dropped, as in SQL Server
         Run("CREATE TABLE IF NOT EXISTS __procs (name TEXT PRIMARY KEY COLLATE NOCASE, params TEXT, body TEXT)", null, null);
     }
 
@@ -40,8 +41,6 @@ sealed class Backend : IDisposable
     public void Begin() => Run("BEGIN IMMEDIATE", null, null);
     public void Commit() { if (InTransaction) Run("COMMIT", null, null); }
     public void Rollback() { if (InTransaction) Run("ROLLBACK", null, null); }
-    public void Save(string name) => Run($"SAVEPOINT [{name}]", null, null);
-    public void RollbackTo(string name) => Run($"ROLLBACK TO [{name}]", null, null);
 
     /// <summary>The reset of a pooled connection: session settings, and the open transaction unless kept.</summary>
     public void Reset(bool keepTransaction)
@@ -133,6 +132,11 @@ sealed class Backend : IDisposable
         }
         var r = Run(TSql.Render(t), prm, t);
         string verb = w.Text.ToLowerInvariant();
+        if (w.Is("with"))
+        { // WITH x AS (...) verb
+            int d = 0;
+            verb = t.FirstOrDefault(x => (d += x.IsOp("(") ? 1 : x.IsOp(")") ? -1 : 0) == 0 && (x.Is("insert") || x.Is("update") || x.Is("delete")))?.Text.ToLowerInvariant();
+        }
         if (r.Cols != null) r.CurCmd = 0xC1;
         else if (verb is "insert" or "update" or "delete")
         {
@@ -210,7 +214,7 @@ sealed class Backend : IDisposable
             {
                 string name = raw.sqlite3_bind_parameter_name(st, i).utf8_to_string();
                 object v = null;
-                if (prm == null || !prm.TryGetValue(name, out v) && !TryFind(prm, name, out v))
+                if (prm == null || !prm.TryGetValue(name, out v)) // client parameters: names ignore case
                     throw new SqlError($"Must declare the scalar variable \"{name}\".", 137, 15);
                 Bind(st, i, v);
             }
@@ -218,7 +222,7 @@ sealed class Backend : IDisposable
             var rows = new List<object[]>();
             while ((rc = raw.sqlite3_step(st)) == raw.SQLITE_ROW)
             {
-                var row = new object[cols];
+                var row = new object[cols = raw.sqlite3_column_count(st)]; // a changed schema re-prepares on step
                 for (int c = 0; c < cols; c++)
                     row[c] = raw.sqlite3_column_type(st, c) switch
                     {
@@ -231,6 +235,7 @@ sealed class Backend : IDisposable
                 rows.Add(row);
             }
             if (rc != raw.SQLITE_DONE) throw Error();
+            cols = raw.sqlite3_column_count(st);
             if (!string.IsNullOrWhiteSpace(tail)) throw new SqlError("Only one statement at a time: " + tail);
             if (cols == 0) return new Result();
             var r = new Result { Cols = new List<Col>(), Rows = rows, Count = rows.Count };
@@ -261,13 +266,6 @@ sealed class Backend : IDisposable
         }
     }
 
-    static bool TryFind(IDictionary<string, object> prm, string name, out object v)
-    {
-        var k = prm.Keys.FirstOrDefault(x => x.Equals(name, StringComparison.OrdinalIgnoreCase));
-        v = k == null ? null : prm[k];
-        return k != null;
-    }
-
     public static string DateText(DateTime d) => d.ToString("yyyy-MM-dd HH:mm:ss.fff", Inv);
 
     static void Bind(sqlite3_stmt st, int i, object v)
@@ -281,7 +279,6 @@ sealed class Backend : IDisposable
             case decimal m when m == decimal.Truncate(m) && Math.Abs(m) < long.MaxValue: raw.sqlite3_bind_int64(st, i, (long)m); break;
             case decimal m: raw.sqlite3_bind_double(st, i, (double)m); break;
             case DateTime d: raw.sqlite3_bind_text(st, i, DateText(d)); break;
-            case Guid g: raw.sqlite3_bind_text(st, i, g.ToString().ToUpperInvariant()); break;
             case byte[] a: raw.sqlite3_bind_blob(st, i, a); break;
             default: raw.sqlite3_bind_text(st, i, Convert.ToString(v, Inv)); break;
         }
@@ -310,7 +307,6 @@ sealed class Backend : IDisposable
             "decimal" or "numeric" => new Col { Type = T.Decimal, Scale = args.Length > 1 ? byte.Parse(args[1]) : (byte)0 },
             "money" or "smallmoney" => new Col { Type = T.Decimal, Scale = 4 },
             "datetime" or "datetime2" or "smalldatetime" or "date" => C(T.DateTime),
-            "uniqueidentifier" => C(T.Guid),
             "char" or "varchar" or "nchar" or "nvarchar" or "sysname" => new Col { Type = T.NVarChar, Max = max },
             "text" or "ntext" or "xml" => new Col { Type = T.NVarChar, Max = true },
             "binary" or "varbinary" or "timestamp" or "rowversion" => new Col { Type = T.VarBinary, Max = max },
@@ -411,7 +407,7 @@ sealed class Backend : IDisposable
             {
                 if (cols.TryGetValue(k.Name, out var decl)) Take(FromDecl(decl));
             }
-            else if (k.Kind == K.Param && prm != null && (prm.TryGetValue(k.Text, out var v) || TryFind(prm, k.Text, out v)))
+            else if (k.Kind == K.Param && prm != null && prm.TryGetValue(k.Text, out var v))
                 Take(FromValue(v));
             else if (k.Kind == K.Num)
                 Take(new Col { Type = k.Text.Contains('.') || k.Text.Contains('e') || k.Text.Contains('E') ? T.Float : long.TryParse(k.Text, out long l) && l <= int.MaxValue ? T.Int : T.BigInt });
@@ -433,7 +429,6 @@ sealed class Backend : IDisposable
         double => C(T.Float),
         decimal m => new Col { Type = T.Decimal, Scale = (byte)(decimal.GetBits(m)[3] >> 16 & 0xFF) },
         DateTime => C(T.DateTime),
-        Guid => C(T.Guid),
         string => C(T.NVarChar),
         byte[] => C(T.VarBinary),
         _ => null,
@@ -457,7 +452,6 @@ sealed class Backend : IDisposable
                 T.Real => v is string s ? float.Parse(s, Inv) : Convert.ToSingle(v, Inv),
                 T.Decimal => Math.Round(v is string s ? decimal.Parse(s, NumberStyles.Float, Inv) : Convert.ToDecimal(v, Inv), c.Scale),
                 T.DateTime => v is string s ? DateTime.Parse(s, Inv) : throw new FormatException(),
-                T.Guid => v is byte[] g ? new Guid(g) : Guid.Parse((string)v),
                 T.NVarChar => v is byte[] bs ? Encoding.UTF8.GetString(bs) : v is double d ? d.ToString("R", Inv) : Convert.ToString(v, Inv),
                 T.VarBinary => v is byte[] ? v : v is string s ? Encoding.UTF8.GetBytes(s) : throw new FormatException(),
                 _ => v,

@@ -75,15 +75,14 @@ sealed class TdsSession
     void Send(W w)
     {
         var data = w.Ms.ToArray();
-        byte id = 1;
-        for (int off = 0; off < data.Length || off == 0 && data.Length == 0; id++)
+        int off = 0;
+        for (byte id = 1; off < data.Length || id == 1; id++)
         {
             int n = Math.Min(packetSize - 8, data.Length - off);
             bool last = off + n >= data.Length;
-            net.Write(new byte[] { 0x04, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(spid >> 8), (byte)spid, id, 0 });
+            net.Write(new byte[] { 4, (byte)(last ? 1 : 0), (byte)((n + 8) >> 8), (byte)(n + 8), (byte)(spid >> 8), (byte)spid, id, 0 });
             net.Write(data, off, n);
             off += n;
-            if (last) break;
         }
     }
 
@@ -187,15 +186,13 @@ sealed class TdsSession
             {
                 case 5: r.B(); r.TmName(); Begin(w); break; // begin: isolation level, name
                 case 7: case 8: // commit, rollback: name, flags (1: begin a new one)
-                    string name = r.TmName();
+                    r.TmName();
                     byte flags = r.B();
-                    if (request == 8 && name != "") { be.RollbackTo(name); break; }
                     if (request == 7) be.Commit(); else be.Rollback();
                     EnvChange(w, (byte)(request == 7 ? 9 : 10), Array.Empty<byte>(), BitConverter.GetBytes(txId));
                     txId = 0;
                     if ((flags & 1) != 0) { r.B(); r.TmName(); Begin(w); }
                     break;
-                case 9: be.Save(r.TmName()); break;
                 default: throw new SqlError($"Transaction request {request} is not supported by this stand-in.");
             }
         });
@@ -276,7 +273,6 @@ sealed class TdsSession
             case T.Real: w.B(0x6D); w.B(4); break;
             case T.DateTime: w.B(0x6F); w.B(8); break;
             case T.Decimal: w.B(0x6A); w.B(17); w.B(38); w.B(c.Scale); break;
-            case T.Guid: w.B(0x24); w.B(16); break;
             case T.NVarChar: w.B(0xE7); w.U16(c.Max ? (ushort)0xFFFF : (ushort)8000); w.Bytes(Collation); break;
             case T.VarBinary: w.B(0xA5); w.U16(c.Max ? (ushort)0xFFFF : (ushort)8000); break;
         }
@@ -304,7 +300,6 @@ sealed class TdsSession
             case bool b: w.B(1); w.B(b ? (byte)1 : (byte)0); break;
             case double d: w.B(8); w.Bytes(BitConverter.GetBytes(d)); break;
             case float f: w.B(4); w.Bytes(BitConverter.GetBytes(f)); break;
-            case Guid g: w.B(16); w.Bytes(g.ToByteArray()); break;
             case DateTime dt:
                 int days = (dt.Date - new DateTime(1900, 1, 1)).Days;
                 long ticks = (long)Math.Round((dt - dt.Date).Ticks * 300.0 / TimeSpan.TicksPerSecond);
@@ -382,7 +377,6 @@ sealed class R
             case 0x6A: case 0x6C: B(); B(); byte scale = B(); n = B(); if (n == 0) return null; // DECIMALN, NUMERICN
                 bool positive = B() == 1; var m = Take(n - 1); Array.Resize(ref m, 16);
                 return new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !positive, scale);
-            case 0x24: B(); n = B(); return n == 0 ? null : new Guid(Take(16)); // GUID
             case 0x28: n = B(); return n == 0 ? null : DateTime.MinValue.AddDays(Le(3)); // DATE
             case 0x2A: // DATETIME2
                 byte sc = B(); n = B(); if (n == 0) return null;

@@ -39,7 +39,7 @@ namespace Mimerex.Tests
             if (line == null || !line.StartsWith("Listening on 127.0.0.1:"))
             {
                 Dispose();
-                throw new InvalidOperationException("The SQL Server stand-in did not start: " + line);
+                throw new InvalidOperationException("The SQL Server stand-in did not start (its error is on stderr): " + line);
             }
 
             ConnectionString = $"Data Source=127.0.0.1,{line.Substring(line.LastIndexOf(':') + 1)};Initial Catalog=mimerex;User ID={User};Password={Password};";
