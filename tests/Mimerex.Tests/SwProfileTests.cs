@@ -21,6 +21,12 @@ namespace Mimerex.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
+        /// <summary>
+        /// The program's dialogs are shown modally and never disposed; the test disposes them, as
+        /// Mono's finalizer cannot.
+        /// </summary>
+        static readonly System.Collections.Generic.List<Form> dialogs = new System.Collections.Generic.List<Form>();
+
         /// <summary>Answers the next modal window of the given type while the test's call is blocked in it.</summary>
         static void Answer(string typeName, Action<Form> answer)
         {
@@ -30,6 +36,7 @@ namespace Mimerex.Tests
                 var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
                 if (form == null) return;
                 timer.Stop();
+                if (typeName != "MessageBoxForm") dialogs.Add(form);
                 answer(form);
             };
             timer.Start();
@@ -102,6 +109,7 @@ namespace Mimerex.Tests
                 Field<ToolStripButton>(form, "tsbtnAdd").PerformClick();
                 Field<ToolStripButton>(form, "tsbtnSave").PerformClick();
                 form.Close();
+                dialogs.ForEach(d => d.Dispose());
 
                 Assert.Equal(2, Int(db, "SELECT pp.liSwPresenceId FROM tSwProfileProduct pp INNER JOIN tSwProfile p ON p.iSwProfileId = pp.liSwProfileId " +
                     "WHERE p.sSwProfile = N'Developers' AND pp.liProductId = 1"));
@@ -144,6 +152,7 @@ namespace Mimerex.Tests
                 Field<ToolStripButton>(form, "tsbtnEdit").PerformClick();
                 Field<ToolStripButton>(form, "tsbtnSave").PerformClick();
                 form.Close();
+                dialogs.ForEach(d => d.Dispose());
 
                 // Required on the invalid Old OS: id 2, image 2 + 2; prohibited on the valid Editor: id 3, image 3 - 1.
                 Assert.Equal(new object[] { 2, "Required" }, invalid.Take(2));
@@ -172,7 +181,9 @@ namespace Mimerex.Tests
                     Field<Button>(dialog, "btnCancel").PerformClick();
                 });
                 Field<ToolStripButton>(form, "tsbtnAdd").PerformClick();
+                Answer("MessageBoxForm", box => box.DialogResult = DialogResult.No);
                 form.Close();
+                dialogs.ForEach(d => d.Dispose());
 
                 Assert.Equal(ValnoRa.Resources.Localization.DuplicitNameEnterUnique, warning);
                 Assert.True(stayedOpen);
@@ -191,6 +202,7 @@ namespace Mimerex.Tests
                 Field<ToolStripButton>(form, "tsbtnRemove").PerformClick();
                 Field<ToolStripButton>(form, "tsbtnSave").PerformClick();
                 form.Close();
+                dialogs.ForEach(d => d.Dispose());
 
                 Assert.Equal("Office", Scalar(db, "SELECT sSwProfile FROM tSwProfile"));
                 Assert.Equal(2, Int(db, "SELECT COUNT(*) FROM tSwProfileProduct WHERE liSwProfileId = 2"));

@@ -116,22 +116,22 @@ namespace ValnoRa
             Application.Run(new ApprovalSchemaForm(Application.CurrentCulture));
             break;
           case "languages":
-            Application.Run(new LocaleForm(Application.CurrentCulture));
+            Application.Run(OneInstanceForm.Create<LocaleForm>(Application.CurrentCulture));
             break;
           case "column":
             Application.Run(new CustomColumnsForm(Application.CurrentCulture));
             break;
           case "swprofiles":
-            Application.Run(new SwProfileForm(Application.CurrentCulture));
+            Application.Run(OneInstanceForm.Create<SwProfileForm>(Application.CurrentCulture));
             break;
           case "openinghours":
             Application.Run(new OpeningHoursListForm(null, Application.CurrentCulture));
             break;
           case "computers":
-            Application.Run(new ComputerListForm(null, Application.CurrentCulture));
+            Application.Run(OneInstanceForm.Create<ComputerListForm>(null, Application.CurrentCulture));
             break;
           case "options":
-            Application.Run(new SettingsForm(null, Application.CurrentCulture));
+            Application.Run(OneInstanceForm.Create<SettingsForm>(null, Application.CurrentCulture));
             break;
           // The silent variant skips only the success message; connection and database errors are
           // still shown.

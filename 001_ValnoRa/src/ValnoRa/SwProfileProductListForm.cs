@@ -45,6 +45,8 @@ namespace ValnoRa
                 newRow["bolValid"] = product["bolValid"];
                 newRow["liSwPresenceId"] = cbPresence.SelectedValue;
                 newRow["sSwPresence"] = cbPresence.Text;
+                // the product's icon until the profile dialog shows the presence image
+                newRow["binImage"] = product["binImage"];
                 profileProducts.Rows.Add(newRow);
             }
 
