@@ -20,11 +20,11 @@ namespace Mimerex.Tests
         /// <summary>
         /// Presses F1 in the form. Mono on Linux opens no URL in a browser: Process.Start runs it as a
         /// file below the working directory, so an empty script there catches exactly this URL, and
-        /// any other URL throws "Cannot find the specified file".
+        /// any other URL throws "Cannot find the specified file". The folder stays: the script runs after.
         /// </summary>
         static void PressF1(Form form, string url)
         {
-            string dir = Path.Combine(Path.GetTempPath(), "f1-" + Guid.NewGuid().ToString("N"));
+            string dir = Path.Combine(Path.GetTempPath(), "mimerex-f1");
             string page = dir + "/" + url;
             Directory.CreateDirectory(Path.GetDirectoryName(page));
             File.WriteAllText(page, "#!/bin/sh\n");
@@ -39,7 +39,6 @@ namespace Mimerex.Tests
             finally
             {
                 Environment.CurrentDirectory = cwd;
-                Directory.Delete(dir, true);
             }
         }
 
