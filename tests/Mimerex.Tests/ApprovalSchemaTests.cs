@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ValnoRa;
 using ValnoRa.Resources;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 
 namespace Mimerex.Tests
 {
@@ -17,29 +17,10 @@ namespace Mimerex.Tests
     /// </summary>
     public class ApprovalSchemaTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
-        static void Call(Form form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        }
-
         /// <summary>Answers the next modal window of the given type while the caller blocks in it.</summary>
         static void Answer(string typeName, Action<Form> answer)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                answer(form);
-                form.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
+            FormDriver.Answer(typeName, form => { answer(form); form.DialogResult = DialogResult.OK; });
         }
 
         /// <summary>Opens the window, lets it work, saves and closes it.</summary>

@@ -3,12 +3,12 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Mimerex.Admin;
 using ValnoRa;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 using State = Mimerex.Admin.InstallAgentForm.Computer.ComputerState;
 
 namespace Mimerex.Tests
@@ -45,11 +45,6 @@ namespace Mimerex.Tests
             }
             db.Dispose();
             Directory.Delete(root, true);
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         void Sql(string sql, params object[] values)
@@ -235,7 +230,7 @@ namespace Mimerex.Tests
             AddComputer("PC03", false, true, "");
             var form = OpenList().InstallAgent(package, false);
             form.MaxThreadCount = 1;
-            typeof(InstallAgentForm).GetMethod("timer1_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Call(form, "timer1_Tick");
             Assert.Equal(1, Computers(form).Count(c => c.Thread != null));
             PumpUntil(() => Ended(form));
 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ValnoRa;
 using ValnoRa.Resources;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 
 namespace Mimerex.Tests
 {
@@ -20,30 +21,9 @@ namespace Mimerex.Tests
     {
         static readonly CultureInfo English = CultureInfo.GetCultureInfo(1033);
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static void Click(Control form, string button)
         {
             ((Button)form.Controls.Find(button, true)[0]).PerformClick();
-        }
-
-        /// <summary>
-        /// Answers the next visible window of the given type while the test is blocked in it.
-        /// </summary>
-        static void Answer(string typeName, Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form == null) return;
-                timer.Dispose();
-                answer(form);
-            };
-            timer.Start();
         }
 
         /// <summary>

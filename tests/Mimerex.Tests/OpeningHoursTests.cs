@@ -3,10 +3,10 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ValnoRa;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 
 namespace Mimerex.Tests
 {
@@ -15,29 +15,6 @@ namespace Mimerex.Tests
     /// </summary>
     public class OpeningHoursTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
-        /// <summary>
-        /// Answers the next modal window (dialog or message box) of the given type name while the
-        /// test's own call is blocked in it.
-        /// </summary>
-        static Timer Answer(string typeName, Action<Form> answer)
-        {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                answer(form);
-            };
-            timer.Start();
-            return timer;
-        }
-
         [Fact]
         public void OpeningHoursWithExceptionIsSavedAndFound()
         {

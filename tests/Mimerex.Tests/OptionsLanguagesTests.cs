@@ -1,12 +1,12 @@
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Mimerex.Admin;
 using Mimerex.Monitoring.Protocol;
 using ValnoRa;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 
 namespace Mimerex.Tests
 {
@@ -15,11 +15,6 @@ namespace Mimerex.Tests
     /// </summary>
     public class OptionsLanguagesTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void OptionsAreSavedAndTheAgentInstallationReadsThem()
         {

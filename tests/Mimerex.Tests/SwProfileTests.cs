@@ -4,10 +4,10 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using ValnoRa;
 using Xunit;
+using static Mimerex.Tests.FormDriver;
 
 namespace Mimerex.Tests
 {
@@ -16,11 +16,6 @@ namespace Mimerex.Tests
     /// </summary>
     public class SwProfileTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         /// <summary>
         /// The program's dialogs are shown modally and never disposed; the test disposes them, as
         /// Mono's finalizer cannot.
@@ -30,16 +25,7 @@ namespace Mimerex.Tests
         /// <summary>Answers the next modal window of the given type while the test's call is blocked in it.</summary>
         static void Answer(string typeName, Action<Form> answer)
         {
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
-                if (form == null) return;
-                timer.Stop();
-                if (typeName != "MessageBoxForm") dialogs.Add(form);
-                answer(form);
-            };
-            timer.Start();
+            FormDriver.Answer(typeName, form => { if (typeName != "MessageBoxForm") dialogs.Add(form); answer(form); });
         }
 
         /// <summary>
