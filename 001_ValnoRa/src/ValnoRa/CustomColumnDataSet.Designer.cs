@@ -366,84 +366,16 @@ namespace ValnoRa.CustomColumnDataSetTableAdapters {
     using System.Data;
     using System.Data.SqlClient;
 
-    /// <summary>
-    /// Connection, transaction and commands of a table adapter; each adapter below adds its SQL.
-    /// </summary>
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public abstract class TableAdapterBase : System.ComponentModel.Component {
-
-        private SqlDataAdapter _adapter;
-
-        private SqlConnection _connection;
-
-        private SqlTransaction _transaction;
-
-        protected TableAdapterBase() {
-            this.ClearBeforeFill = true;
-        }
-
-        public bool ClearBeforeFill { get; set; }
-
-        protected internal SqlDataAdapter Adapter {
-            get {
-                if ((this._adapter == null)) {
-                    this._adapter = new SqlDataAdapter();
-                    this.InitAdapter();
-                }
-                return this._adapter;
-            }
-        }
-
-        internal SqlConnection Connection {
-            get {
-                if ((this._connection == null)) {
-                    this._connection = new SqlConnection(global::ValnoRa.Settings.ConnectionString);
-                }
-                return this._connection;
-            }
-        }
-
-        internal SqlTransaction Transaction {
-            get { return this._transaction; }
-            set {
-                this._transaction = value;
-                foreach (SqlCommand command in new SqlCommand[] { this.Adapter.SelectCommand, this.Adapter.InsertCommand, this.Adapter.UpdateCommand, this.Adapter.DeleteCommand }) {
-                    if ((command != null)) {
-                        command.Transaction = value;
-                    }
-                }
-            }
-        }
-
-        protected abstract void InitAdapter();
-
-        protected SqlCommand Command(string commandText) {
-            return new SqlCommand(commandText, this.Connection);
-        }
-
-        protected int Fill(DataTable dataTable, object key) {
-            this.Adapter.SelectCommand.Parameters[0].Value = key;
-            return this.Fill(dataTable);
-        }
-
-        protected int Fill(DataTable dataTable) {
-            if ((this.ClearBeforeFill == true)) {
-                dataTable.Clear();
-            }
-            return this.Adapter.Fill(dataTable);
-        }
-    }
-
     public partial class tColumnTableAdapter : TableAdapterBase {
 
         private const string Select = "SELECT iColumnId, sTable, sColumn, sTitle, mDescription, sType, nLength, bNull, bUseColumnValue, bMaxLength, nOrder, Multiline, Localize FROM tColumn";
 
         protected override void InitAdapter() {
-            this.Adapter.SelectCommand = this.Command(Select + " WHERE (iColumnId = @iColumnId)");
+            this.Adapter.SelectCommand = Command(Select + " WHERE (iColumnId = @iColumnId)");
             this.Adapter.SelectCommand.Parameters.Add("@iColumnId", SqlDbType.Int, 4, "iColumnId");
-            this.Adapter.InsertCommand = this.Command("INSERT INTO [tColumn] ([sTable], [sColumn], [sTitle], [mDescription], [sType], [nLength], [bNull], [bUseColumnValue], [bMaxLength], [nOrder], [Multiline], [Localize]) VALUES (@sTable, @sColumn, @sTitle, @mDescription, @sType, @nLength, @bNull, @bUseColumnValue, @bMaxLength, @nOrder, @Multiline, @Localize);\r\n" +
+            this.Adapter.InsertCommand = Command("INSERT INTO [tColumn] ([sTable], [sColumn], [sTitle], [mDescription], [sType], [nLength], [bNull], [bUseColumnValue], [bMaxLength], [nOrder], [Multiline], [Localize]) VALUES (@sTable, @sColumn, @sTitle, @mDescription, @sType, @nLength, @bNull, @bUseColumnValue, @bMaxLength, @nOrder, @Multiline, @Localize);\r\n" +
                 Select + " WHERE (iColumnId = SCOPE_IDENTITY())");
-            this.Adapter.UpdateCommand = this.Command("UPDATE [tColumn] SET [sTable] = @sTable, [sColumn] = @sColumn, [sTitle] = @sTitle, [mDescription] = @mDescription, [sType] = @sType, [nLength] = @nLength, [bNull] = @bNull, [bUseColumnValue] = @bUseColumnValue, [bMaxLength] = @bMaxLength, [nOrder] = @nOrder, [Multiline] = @Multiline, [Localize] = @Localize WHERE ([iColumnId] = @Original_iColumnId)");
+            this.Adapter.UpdateCommand = Command("UPDATE [tColumn] SET [sTable] = @sTable, [sColumn] = @sColumn, [sTitle] = @sTitle, [mDescription] = @mDescription, [sType] = @sType, [nLength] = @nLength, [bNull] = @bNull, [bUseColumnValue] = @bUseColumnValue, [bMaxLength] = @bMaxLength, [nOrder] = @nOrder, [Multiline] = @Multiline, [Localize] = @Localize WHERE ([iColumnId] = @Original_iColumnId)");
             foreach (SqlCommand command in new SqlCommand[] { this.Adapter.InsertCommand, this.Adapter.UpdateCommand }) {
                 command.Parameters.Add("@sTable", SqlDbType.NVarChar, 0, "sTable");
                 command.Parameters.Add("@sColumn", SqlDbType.NVarChar, 0, "sColumn");
@@ -475,12 +407,12 @@ namespace ValnoRa.CustomColumnDataSetTableAdapters {
         private const string Select = "SELECT iColumnValueId, liColumnId, liHdSectionId, ParentValue, ColumnValueShort, mColumnValue, sExtra1, nOrder FROM tColumnValue";
 
         protected override void InitAdapter() {
-            this.Adapter.SelectCommand = this.Command(Select + " WHERE (liColumnId = @liColumnId)");
+            this.Adapter.SelectCommand = Command(Select + " WHERE (liColumnId = @liColumnId)");
             this.Adapter.SelectCommand.Parameters.Add("@liColumnId", SqlDbType.Int, 4, "liColumnId");
-            this.Adapter.InsertCommand = this.Command("INSERT INTO [tColumnValue] ([liColumnId], [liHdSectionId], [ParentValue], [ColumnValueShort], [mColumnValue], [sExtra1], [nOrder]) VALUES (@liColumnId, @liHdSectionId, @ParentValue, @ColumnValueShort, @mColumnValue, @sExtra1, @nOrder);\r\n" +
+            this.Adapter.InsertCommand = Command("INSERT INTO [tColumnValue] ([liColumnId], [liHdSectionId], [ParentValue], [ColumnValueShort], [mColumnValue], [sExtra1], [nOrder]) VALUES (@liColumnId, @liHdSectionId, @ParentValue, @ColumnValueShort, @mColumnValue, @sExtra1, @nOrder);\r\n" +
                 Select + " WHERE (iColumnValueId = SCOPE_IDENTITY())");
-            this.Adapter.UpdateCommand = this.Command("UPDATE [tColumnValue] SET [liColumnId] = @liColumnId, [liHdSectionId] = @liHdSectionId, [ParentValue] = @ParentValue, [ColumnValueShort] = @ColumnValueShort, [mColumnValue] = @mColumnValue, [sExtra1] = @sExtra1, [nOrder] = @nOrder WHERE ([iColumnValueId] = @Original_iColumnValueId)");
-            this.Adapter.DeleteCommand = this.Command("DELETE FROM [tColumnValue] WHERE ([iColumnValueId] = @Original_iColumnValueId)");
+            this.Adapter.UpdateCommand = Command("UPDATE [tColumnValue] SET [liColumnId] = @liColumnId, [liHdSectionId] = @liHdSectionId, [ParentValue] = @ParentValue, [ColumnValueShort] = @ColumnValueShort, [mColumnValue] = @mColumnValue, [sExtra1] = @sExtra1, [nOrder] = @nOrder WHERE ([iColumnValueId] = @Original_iColumnValueId)");
+            this.Adapter.DeleteCommand = Command("DELETE FROM [tColumnValue] WHERE ([iColumnValueId] = @Original_iColumnValueId)");
             foreach (SqlCommand command in new SqlCommand[] { this.Adapter.InsertCommand, this.Adapter.UpdateCommand }) {
                 command.Parameters.Add("@liColumnId", SqlDbType.Int, 0, "liColumnId");
                 command.Parameters.Add("@liHdSectionId", SqlDbType.Int, 0, "liHdSectionId");
@@ -502,16 +434,12 @@ namespace ValnoRa.CustomColumnDataSetTableAdapters {
         public virtual int Update(DataRow dataRow) {
             return this.Adapter.Update(new DataRow[] { dataRow });
         }
-
-        public virtual int Update(DataRow[] dataRows) {
-            return this.Adapter.Update(dataRows);
-        }
     }
 
     public partial class tHdSectionTableAdapter : TableAdapterBase {
 
         protected override void InitAdapter() {
-            this.Adapter.SelectCommand = this.Command("SELECT iHdSectionId, sHdSection FROM tHdSection");
+            this.Adapter.SelectCommand = Command("SELECT iHdSectionId, sHdSection FROM tHdSection");
         }
 
         public virtual int Fill(CustomColumnDataSet.tHdSectionDataTable dataTable) {
