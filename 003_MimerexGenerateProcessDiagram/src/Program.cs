@@ -350,7 +350,9 @@ name.
 
                     foreach(int beginId in transitionToAll)
                     {
-                        proccesDrawer.ConnectWithOthers(beginId, resolvedStateId, closedStateId);
+                        // Arguments go by position: the method's second parameter receives
+                        // closedStateId and its third resolvedStateId.
+                        proccesDrawer.ConnectWithOthers(beginId, closedStateId, resolvedStateId);
                     }
 
                     //if last state has 'Close after solution' set

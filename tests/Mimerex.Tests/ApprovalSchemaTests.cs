@@ -137,6 +137,23 @@ namespace Mimerex.Tests
         }
 
         [Fact]
+        public void StepKeepsOnlyTheApproverChosenInItsProperties()
+        {
+            using (var db = new SqlStandIn())
+            {
+                db.Exec(@"INSERT INTO tApprovalSchema (sApprovalSchema) VALUES ('S');
+                    INSERT INTO tApprovalSchemaItem (liApprovalSchemaItemApprovalSchemaId, iApprovalSchemaItemOrder, bApprovalSchemaItemAuthorityManagerOfUser) VALUES (1, 1, 1)");
+                InWindow(db, form =>
+                {
+                    Select(Field<DataGridView>(form, "detailGrid"), 0);
+                    Answer("ApprovalSchemaItemForm", d => Field<RadioButton>(d, "RequesterRadio").Checked = true);
+                    Call(form, "OnProperties");
+                });
+                Assert.Equal(new[] { "1|False|False|||True|False|" }, Rows(db, Steps));
+            }
+        }
+
+        [Fact]
         public void ReplaceMovesTheTicketStatesToTheCopyAndRemovesTheOriginal()
         {
             using (var db = new SqlStandIn())

@@ -36,14 +36,18 @@ namespace Mimerex.Tests
             ok.PerformClick();
         }
 
-        static void EditValue(CustomColumnForm form, string button, string text)
+        /// <summary>Returns the section that the value's dialog showed.</summary>
+        static string EditValue(CustomColumnForm form, string button, string text)
         {
+            string section = null;
             Answer("CustomColumnValueForm", dialog =>
             {
+                section = dialog.Controls.Find("sectionCombo", true)[0].Text;
                 dialog.Controls.Find("shortTextBox", true)[0].Text = text;
                 Ok(dialog);
             });
             Click(form, button);
+            return section;
         }
 
         static void AddValue(CustomColumnForm form, string text)
@@ -89,8 +93,11 @@ namespace Mimerex.Tests
                 Settings.ConnectionString = db.ConnectionString;
                 var form = Open(new CustomColumnForm("tHdTicketCust", English));
                 Assert.Equal("myColumn", Field<TextBox>(form, "columnTextBox").Text);
+                // Nothing is selected yet: the value buttons start disabled.
+                Assert.All(new[] { "btnModify", "btnRemove", "btnMoveUp", "btnMoveDown", "btnLevelUp", "btnLevelDown" }, b => Assert.False(Field<Button>(form, b).Enabled));
                 AddValue(form, "Red");
                 Select(form, "Red");
+                Assert.True(Field<Button>(form, "btnModify").Enabled);
                 AddValue(form, "Dark");
                 Ok(form);
 
@@ -197,10 +204,10 @@ namespace Mimerex.Tests
                 Select(form, "Hardware");
                 Click(form, "btnRemove");
                 Select(form, "Software");
-                EditValue(form, "btnModify", "Apps");
+                Assert.Equal("Software", EditValue(form, "btnModify", "Apps"));
                 Ok(form);
 
-                Assert.Equal(new[] { "Apps:Apps" }, Rows(db, "SELECT ColumnValueShort, sPath FROM tColumnValue WHERE liColumnId = 1"));
+                Assert.Equal(new[] { "Apps:Apps:2" }, Rows(db, "SELECT ColumnValueShort, sPath, liHdSectionId FROM tColumnValue WHERE liColumnId = 1"));
             }
         }
 

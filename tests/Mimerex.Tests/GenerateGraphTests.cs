@@ -29,7 +29,7 @@ Connector: Approval -> New
 Connector: Approval -> Closed
 Connector: Waiting -> New
 Connector: Waiting -> Work
-Connector: Waiting -> Released
+Connector: Waiting -> Closed
 Connector: Waiting -> Approval
 Connector: Closed -> Released
 ";

@@ -27,6 +27,10 @@ namespace Mimerex.Tests
                 var grid = Field<DataGridView>(form, "Grid");
                 grid.EditingControl.Text = "Office";
                 grid.EndEdit();
+                bool failed = false;
+                var guard = Answer("MessageBoxForm", box => { failed = true; box.Close(); });
+                // Saved first: the exceptions then follow the id the database gave.
+                Field<Button>(form, "saveButton").PerformClick();
                 Field<ToolStripButton>(form, "exceptionsButton").PerformClick();
                 var exceptions = Field<OpeningHoursExceptionListForm>(form, "exceptionListForm");
                 Answer("OpeningHoursExceptionForm", dialog =>
@@ -39,8 +43,6 @@ namespace Mimerex.Tests
                     ok.PerformClick();
                 });
                 Field<ToolStripButton>(exceptions, "toolStripButton1").PerformClick();
-                bool failed = false;
-                var guard = Answer("MessageBoxForm", box => { failed = true; box.Close(); });
                 Field<Button>(form, "saveButton").PerformClick();
                 guard.Dispose();
                 Assert.False(failed);

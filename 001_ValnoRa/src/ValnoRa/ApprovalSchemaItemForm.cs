@@ -60,6 +60,10 @@ namespace ValnoRa {
 			// OK comes from the accept button. Any other close discards the edit.
 			if (this.DialogResult == DialogResult.OK) {
 				ApprovalSchemaDataSet.tApprovalSchemaItemRow currentSchemaItem = (ApprovalSchemaDataSet.tApprovalSchemaItemRow)((DataRowView)_itemSource.Current).Row;
+				// Mono's EndEdit writes back no OnValidation binding of a control that kept its focus.
+				foreach (Control box in new Control[] { ManagerRadio, RootManagerRadio, RequesterRadio, AutoApproveByRequesterCheckBox, OnlyRequesterOrHisManagerCheckBox }) {
+					box.DataBindings["Checked"].WriteValue();
+				}
 
 				// Zero hours is stored as null rather than 0. The spinner steps by 24, so three
 				// clicks give 72 hours.

@@ -16,6 +16,8 @@ namespace ValnoRa
                 if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded)
                     tColumnValueBindingSource.Position = e.NewIndex;
             };
+            // Under Mono the section combo takes the value's section only once shown.
+            Load += (sender, e) => tColumnValueBindingSource.ResetCurrentItem();
         }
 
         public bool SectionSelectVisible

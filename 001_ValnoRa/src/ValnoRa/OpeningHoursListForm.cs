@@ -142,6 +142,9 @@ namespace ValnoRa
                     manager.tOpeningHoursTableAdapter = new OpeningHoursDataSetTableAdapters.tOpeningHoursTableAdapter() { Connection = connection };
                     manager.tOpeningHoursExceptionTableAdapter = new OpeningHoursDataSetTableAdapters.tOpeningHoursExceptionTableAdapter() { Connection = connection };
                     manager.UpdateAll(openingHoursDataSet);
+                    // Mono's child view keeps the parent key it was made with, so a new row's
+                    // exceptions follow its saved id only after a reset.
+                    openingHoursSource.ResetBindings(false);
                     saveButton.Enabled = false;
                 }
                 catch (Exception ex)
