@@ -201,10 +201,10 @@ namespace Mimerex.Tests
             {
                 Settings.ConnectionString = db.ConnectionString;
                 var form = Open(new CustomColumnForm(1, English));
-                Select(form, "Hardware");
-                Click(form, "btnRemove");
                 Select(form, "Software");
                 Assert.Equal("Software", EditValue(form, "btnModify", "Apps"));
+                Select(form, "Hardware");
+                Click(form, "btnRemove");
                 Ok(form);
 
                 Assert.Equal(new[] { "Apps:Apps:2" }, Rows(db, "SELECT ColumnValueShort, sPath, liHdSectionId FROM tColumnValue WHERE liColumnId = 1"));

@@ -16,8 +16,12 @@ namespace ValnoRa
                 if (e.ListChangedType == System.ComponentModel.ListChangedType.ItemAdded)
                     tColumnValueBindingSource.Position = e.NewIndex;
             };
-            // Under Mono the section combo takes the value's section only once shown.
-            Load += (sender, e) => tColumnValueBindingSource.ResetCurrentItem();
+            // Under Mono the section combo shows the value's section only when read again once loaded.
+            Load += (sender, e) =>
+            {
+                foreach (System.Windows.Forms.Binding binding in sectionCombo.DataBindings)
+                    binding.ReadValue();
+            };
         }
 
         public bool SectionSelectVisible
