@@ -67,12 +67,16 @@ namespace Mimerex.Tests
         {
             using (var db = new SqlStandIn())
             {
+                db.Exec("INSERT INTO tApprovalSchema (sApprovalSchema) VALUES ('Access'), ('Zeta')");
                 InWindow(db, form =>
                 {
+                    // Sorted by name: the new schema stays current where its name puts it.
+                    var grid = Field<DataGridView>(form, "masterGrid");
+                    grid.Sort(grid.Columns["sApprovalSchemaDataGridViewTextBoxColumn"], System.ComponentModel.ListSortDirection.Ascending);
                     Call(form, "OnAddSchema");
                     Field<TextBox>(form, "nameEdit").Text = "Purchase";
-                    Field<TextBox>(form, "descriptionEdit").Text = "Over 1000";
                     Field<TextBox>(form, "nameEdit").DataBindings[0].WriteValue();
+                    Field<TextBox>(form, "descriptionEdit").Text = "Over 1000";
                     Field<TextBox>(form, "descriptionEdit").DataBindings[0].WriteValue();
                     Call(form, "OnAddManagerStep");
                     Call(form, "OnAddTopManagerStep");
@@ -86,7 +90,7 @@ namespace Mimerex.Tests
                     Call(form, "OnAddCustomStep");
                     Call(form, "requesterStepToolStripMenuItem_Click");
                 });
-                Assert.Equal(new[] { "Purchase|Over 1000|True" }, Rows(db, "SELECT sApprovalSchema, mApprovalSchemaDescription, AutoApproveStepsSameApprover FROM tApprovalSchema"));
+                Assert.Equal(new[] { "Access||True", "Purchase|Over 1000|True", "Zeta||True" }, Rows(db, "SELECT sApprovalSchema, mApprovalSchemaDescription, AutoApproveStepsSameApprover FROM tApprovalSchema ORDER BY 1"));
                 Assert.Equal(new[] { "1|True|False|||False|False|", "2|False|True|||False|False|", "3|False|False|Purchasing||False|True|", "4|False|False||Finance|False|False|", "5|False|False|||True|False|" },
                     Rows(db, Steps + "WHERE s.sApprovalSchema = 'Purchase' ORDER BY 1"));
             }

@@ -155,6 +155,18 @@ namespace Mimerex.Tests
             Assert.Equal("CORP\\root", grid.Rows[0].Cells[3].Value);
             Assert.Equal("PC02", grid.Rows[1].Cells[0].Value);
             Assert.True((bool)grid.Rows[1].Cells[1].Value);
+
+            // Sorted by name, the new row is edited where the sort puts it and stays current when
+            // its name moves it.
+            grid.Sort(grid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
+            Field<ToolStripButton>(form, "addButton").PerformClick();
+            grid.EditingControl.Text = "PC03";
+            Press(grid, Keys.Enter);
+            Assert.Equal(2, grid.CurrentRow.Index);
+            Field<Button>(form, "saveButton").PerformClick();
+            form.Close();
+            grid = Field<DataGridView>(OpenList(), "dataGridView");
+            Assert.Equal(new object[] { "PC01", "PC02", "PC03" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
         }
 
         [Fact]

@@ -18,6 +18,13 @@ namespace Mimerex.Tests
             form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
         }
 
+        /// <summary>A key pressed in the grid (or its cell being edited), as the grid handles it.</summary>
+        internal static void Press(DataGridView grid, Keys key)
+        {
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
+            Application.DoEvents();
+        }
+
         /// <summary>
         /// Answers the next visible window (dialog or message box) of the given type name while the
         /// test's own call is blocked in it.

@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
@@ -44,6 +45,14 @@ namespace Mimerex.Tests
                 });
                 Field<ToolStripButton>(exceptions, "toolStripButton1").PerformClick();
                 Field<Button>(form, "saveButton").PerformClick();
+                // Sorted by name, the new row is edited where the sort puts it and stays current
+                // when its name moves it.
+                grid.Sort(grid.Columns["nameColumn"], ListSortDirection.Ascending);
+                Field<ToolStripButton>(form, "addButton").PerformClick();
+                grid.EditingControl.Text = "Zulu";
+                Press(grid, Keys.Enter);
+                Assert.Equal("Zulu", ((DataRowView)grid.CurrentRow.DataBoundItem)["sOpeningHours"]);
+                Field<Button>(form, "saveButton").PerformClick();
                 guard.Dispose();
                 Assert.False(failed);
                 form.Close();
@@ -54,6 +63,7 @@ namespace Mimerex.Tests
                     var found = new SqlCommand("SELECT h.sOpeningHours FROM tOpeningHoursException e INNER JOIN tOpeningHours h ON h.iOpeningHoursId = e.liOpeningHoursId WHERE e.mNotes = @notes", conn);
                     found.Parameters.AddWithValue("@notes", "Christmas");
                     Assert.Equal("Office", found.ExecuteScalar());
+                    Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tOpeningHours WHERE sOpeningHours IN ('Office', 'Zulu')", conn).ExecuteScalar()));
                 }
             }
         }

@@ -345,6 +345,10 @@ namespace ValnoRa
             else if (e.ListChangedType == ListChangedType.ItemAdded && grid.Rows.Count > ((BindingSource)sender).Count) {
                 ((BindingSource)sender).ResetBindings(false);
             }
+            // A schema whose name sorts it elsewhere stays current; Mono leaves the position unmoved.
+            else if (e.ListChangedType == ListChangedType.ItemMoved && sender == masterSource && masterSource.Position == e.OldIndex) {
+                masterSource.Position = e.NewIndex;
+            }
         }
 
         /// <summary>
@@ -697,9 +701,11 @@ namespace ValnoRa
             // AutoApproveStepsSameApprover true in the committed row.
             masterSource.AddNew();
             masterSource.Position = masterSource.Count - 1;
+            object newSchema = masterSource.Current;
             saveButton.Enabled = true;
             autoApproveSameApproverCheck.Checked = true;
             this.masterSource.EndEdit();
+            masterSource.Position = masterSource.IndexOf(newSchema); // Mono leaves it unmoved
 
             // Odstranime selection
             foreach (DataGridViewRow row in masterGrid.Rows) {

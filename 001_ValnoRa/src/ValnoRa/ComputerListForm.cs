@@ -80,6 +80,7 @@ namespace ValnoRa
             // Bound only now that the table has its columns: Mono's grid does not bind its columns
             // again when the source's list changes.
             dataGridView.DataSource = computerBindingSource;
+            Program.KeepEditedRowCurrent(dataGridView, computerBindingSource);
         }
 
         private void saveButton_Click(object sender, EventArgs e)
@@ -106,8 +107,10 @@ namespace ValnoRa
         /// </summary>
         private void addButton_Click(object sender, EventArgs e)
         {
-            computers.Rows.Add(computers.NewRow());
-            computerBindingSource.Position = computerBindingSource.Count - 1;
+            DataRow row = computers.NewRow();
+            computers.Rows.Add(row);
+            // Found by its id: a sorted list puts the new row in its place.
+            computerBindingSource.Position = computerBindingSource.Find("iComputerId", row["iComputerId"]);
             dataGridView.CurrentCell = dataGridView[0, computerBindingSource.Position];
             dataGridView.BeginEdit(true);
         }

@@ -20,6 +20,7 @@ namespace ValnoRa
             SetLocale(cultureInfo);
             InitializeComponent();
             Owner = owner;
+            Program.KeepEditedRowCurrent(Grid, openingHoursSource);
 
             // Same key as OneInstanceForm, so a start by /f keeps the layout too.
             var forms = Properties.Settings.Default.Forms;
@@ -83,6 +84,8 @@ namespace ValnoRa
             openingHoursSource.EndEdit();
             // Mono's DataView reports a committed new row twice; a reset rebuilds the grid.
             openingHoursSource.ResetBindings(false);
+            // Committed, the row has moved to its place in a sorted list.
+            openingHoursSource.Position = openingHoursSource.IndexOf(row);
             saveButton.Enabled = true;
             // The name is typed straight into the new row.
             Grid.CurrentCell = Grid[nameColumn.Index, openingHoursSource.Position];

@@ -181,6 +181,30 @@ namespace ValnoRa
       }
     }
     
+    /// <summary>
+    /// Mono's grid fails when a committed cell moves its row in a sorted list. The list tells the
+    /// grid nothing while the value is written; once the grid is done, a moved row is shown again
+    /// in its place and stays current.
+    /// </summary>
+    public static void KeepEditedRowCurrent(DataGridView grid, BindingSource source)
+    {
+      grid.CellValidated += (sender, e) =>
+      {
+        if (!grid.IsCurrentCellInEditMode) return;
+        int index = e.RowIndex;
+        object row = source[index];
+        source.RaiseListChangedEvents = false;
+        grid.BeginInvoke((MethodInvoker)delegate
+        {
+          source.RaiseListChangedEvents = true;
+          if (source.IndexOf(row) == index) return;
+          int column = grid.CurrentCellAddress.X;
+          source.ResetBindings(false);
+          grid.CurrentCell = grid[column, source.IndexOf(row)];
+        });
+      };
+    }
+
     private static void UpdateReportViews(bool silent)
     {
       using (var conn = new SqlConnection(Settings.ConnectionString))
