@@ -89,8 +89,15 @@ namespace Mimerex.Tests
                     Answer("TextInputForm", d => Field<TextBox>(d, "valueEdit").Text = "Finance");
                     Call(form, "OnAddCustomStep");
                     Call(form, "requesterStepToolStripMenuItem_Click");
+                    // A name typed, then Add clicked at once: each name stays with its schema.
+                    var add = ((ToolStrip)form.Controls.Find("masterToolStrip", true)[0]).Items[0];
+                    add.PerformClick();
+                    Field<TextBox>(form, "nameEdit").Text = "One";
+                    add.PerformClick();
+                    Field<TextBox>(form, "nameEdit").Text = "Two";
+                    Field<TextBox>(form, "nameEdit").DataBindings[0].WriteValue();
                 });
-                Assert.Equal(new[] { "Access||True", "Purchase|Over 1000|True", "Zeta||True" }, Rows(db, "SELECT sApprovalSchema, mApprovalSchemaDescription, AutoApproveStepsSameApprover FROM tApprovalSchema ORDER BY 1"));
+                Assert.Equal(new[] { "Access||True", "One||True", "Purchase|Over 1000|True", "Two||True", "Zeta||True" }, Rows(db, "SELECT sApprovalSchema, mApprovalSchemaDescription, AutoApproveStepsSameApprover FROM tApprovalSchema ORDER BY 1"));
                 Assert.Equal(new[] { "1|True|False|||False|False|", "2|False|True|||False|False|", "3|False|False|Purchasing||False|True|", "4|False|False||Finance|False|False|", "5|False|False|||True|False|" },
                     Rows(db, Steps + "WHERE s.sApprovalSchema = 'Purchase' ORDER BY 1"));
             }

@@ -163,10 +163,16 @@ namespace Mimerex.Tests
             grid.EditingControl.Text = "PC03";
             Press(grid, Keys.Enter);
             Assert.Equal(2, grid.CurrentRow.Index);
+            // A name typed, then Add clicked at once: each name stays in its own row.
+            Field<ToolStripButton>(form, "addButton").PerformClick();
+            grid.EditingControl.Text = "PC09";
+            Field<ToolStripButton>(form, "addButton").PerformClick();
+            Application.DoEvents(); // the message loop runs before the next key
+            grid.EditingControl.Text = "PC00";
             Field<Button>(form, "saveButton").PerformClick();
             form.Close();
             grid = Field<DataGridView>(OpenList(), "dataGridView");
-            Assert.Equal(new object[] { "PC01", "PC02", "PC03" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            Assert.Equal(new object[] { "PC00", "PC01", "PC02", "PC03", "PC09" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
         }
 
         [Fact]

@@ -52,6 +52,11 @@ namespace Mimerex.Tests
                 grid.EditingControl.Text = "Zulu";
                 Press(grid, Keys.Enter);
                 Assert.Equal("Zulu", ((DataRowView)grid.CurrentRow.DataBoundItem)["sOpeningHours"]);
+                // A name typed, then Add clicked at once: each name stays in its own row.
+                Field<ToolStripButton>(form, "addButton").PerformClick();
+                grid.EditingControl.Text = "Night";
+                Field<ToolStripButton>(form, "addButton").PerformClick();
+                grid.EditingControl.Text = "Extra";
                 Field<Button>(form, "saveButton").PerformClick();
                 guard.Dispose();
                 Assert.False(failed);
@@ -63,7 +68,7 @@ namespace Mimerex.Tests
                     var found = new SqlCommand("SELECT h.sOpeningHours FROM tOpeningHoursException e INNER JOIN tOpeningHours h ON h.iOpeningHoursId = e.liOpeningHoursId WHERE e.mNotes = @notes", conn);
                     found.Parameters.AddWithValue("@notes", "Christmas");
                     Assert.Equal("Office", found.ExecuteScalar());
-                    Assert.Equal(2, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tOpeningHours WHERE sOpeningHours IN ('Office', 'Zulu')", conn).ExecuteScalar()));
+                    Assert.Equal(4, Convert.ToInt32(new SqlCommand("SELECT COUNT(*) FROM tOpeningHours WHERE sOpeningHours IN ('Office', 'Zulu', 'Night', 'Extra')", conn).ExecuteScalar()));
                 }
             }
         }

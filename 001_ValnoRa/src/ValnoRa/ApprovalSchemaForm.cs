@@ -697,6 +697,7 @@ namespace ValnoRa
         /// <param name="e"></param>
         private void OnAddSchema(object sender, EventArgs e)
         {
+            foreach (Binding binding in BindingContext[masterSource].Bindings) binding.WriteValue(); // Mono leaves typed boxes unwritten
             // AddNew starts an uncommitted row. Setting the bound check box before EndEdit makes
             // AutoApproveStepsSameApprover true in the committed row.
             masterSource.AddNew();

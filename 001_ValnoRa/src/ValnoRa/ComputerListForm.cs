@@ -107,6 +107,9 @@ namespace ValnoRa
         /// </summary>
         private void addButton_Click(object sender, EventArgs e)
         {
+            dataGridView.EndEdit();
+            // KeepEditedRowCurrent's step runs now, so the list tells the grid of the new row.
+            Application.DoEvents();
             DataRow row = computers.NewRow();
             computers.Rows.Add(row);
             // Found by its id: a sorted list puts the new row in its place.

@@ -79,6 +79,8 @@ namespace ValnoRa
         private void OnAdd(object sender, EventArgs e)
         {
             Grid.EndEdit();
+            // KeepEditedRowCurrent's step runs now, so the list tells the grid of the new row.
+            Application.DoEvents();
             var row = openingHoursSource.AddNew();
             openingHoursSource.Position = openingHoursSource.IndexOf(row);
             openingHoursSource.EndEdit();
