@@ -179,12 +179,11 @@ name.
                 ShowWaitMsg();
                 return 3;
             }
-            // GetProcessId runs only when at least one of the two switches is absent. With either
-            // switch given, processId is therefore resolved here, before the connection switches
-            // are checked below.
+            // GetProcessId runs once: for the first switch that is absent, or for /processName when
+            // both are given. Without a connection it is left to the connection checks below.
             foreach (var param in new[] { CmdParam.process, CmdParam.processName})
             {
-                if (!CmdLine[param].IsPresent && !GetProcessId())
+                if (ConStr != null && (!CmdLine[param].IsPresent || param == CmdParam.processName && CmdLine[CmdParam.process].IsPresent) && !GetProcessId())
                 {
                     WriteRedLine(String.Format("Error: Missing or bad parameter '{0}' or '{1}'", CmdLine[CmdParam.process].Name, CmdLine[CmdParam.processName].Name));
                     ShowHelp();

@@ -3,8 +3,8 @@
 // environment variable MIMEREX_WMI_ROOT names. Its files (created as needed):
 //   logins     "user=password" a line: the accounts that may connect with a password
 //   products   "name<TAB>version" a line: Win32_Product; Install adds the package's first line
-//   processes  "pid<TAB>command line" a line: each Win32_Process.Create; every process has ended
-//              by the next query
+//   processes  "pid<TAB>command line" a line: each Win32_Process.Create of a program that is on
+//              the computer (else 9, Path Not Found); every process has ended by the next query
 //   registry   a line per key ("HKEY_LOCAL_MACHINE\Software\...") and per value
 //              ("key<TAB>name<TAB>REG_SZ|REG_DWORD<TAB>data"), written by StdRegProv
 //   C$\...     drive C: of the computer (a path at the computer "C:\Temp\x" is "C$/Temp/x" here)
@@ -94,6 +94,14 @@ namespace System.Management
                         result["ReturnValue"] = Install((string)inParams["PackageLocation"]);
                         break;
                     case "win32_process.create":
+                        string commandLine = (string)inParams["CommandLine"];
+                        string program = commandLine.StartsWith("\"") ? commandLine.Substring(1, commandLine.IndexOf('"', 1) - 1) : commandLine.Split(' ')[0];
+                        if (!File.Exists(AtComputer(program) ?? ""))
+                        {
+                            // 9: Path Not Found, the program is not at that path on the computer.
+                            result["ReturnValue"] = 9u;
+                            break;
+                        }
                         uint pid = (uint)(1000 + 4 * Lines("processes").Length);
                         File.AppendAllText(Path.Combine(_folder, "processes"), pid + "\t" + inParams["CommandLine"] + Environment.NewLine);
                         result["ReturnValue"] = 0u;
@@ -129,8 +137,7 @@ namespace System.Management
         /// <summary>1619: the package could not be opened (not at that path on the computer).</summary>
         private uint Install(string packageLocation)
         {
-            Match m = Regex.Match(packageLocation ?? "", @"^([A-Za-z]):\\(.+)$");
-            string package = m.Success ? Path.Combine(_folder, m.Groups[1].Value.ToUpperInvariant() + "$", m.Groups[2].Value.Replace('\\', '/')) : null;
+            string package = AtComputer(packageLocation);
             if (package == null || !File.Exists(package))
             {
                 return 1619;
@@ -141,6 +148,13 @@ namespace System.Management
             products.Add(product);
             File.WriteAllLines(Path.Combine(_folder, "products"), products);
             return 0;
+        }
+
+        /// <summary>A path at the computer ("C:\Temp\x") as the file in its folder; null for another form.</summary>
+        private string AtComputer(string path)
+        {
+            Match m = Regex.Match(path ?? "", @"^([A-Za-z]):\\(.+)$");
+            return m.Success ? Path.Combine(_folder, m.Groups[1].Value.ToUpperInvariant() + "$", m.Groups[2].Value.Replace('\\', '/')) : null;
         }
 
         /// <summary>Value data null: CreateKey. A value in a key that does not exist gives 2, as in Windows.</summary>

@@ -170,16 +170,20 @@ namespace Mimerex.Tests
             using (var db = new SqlStandIn())
             {
                 db.Exec(@"INSERT INTO tApprovalSchema (sApprovalSchema) VALUES ('Std');
+                    INSERT INTO tApprovalSchema (sApprovalSchema) VALUES ('Other');
                     INSERT INTO tApprovalSchemaItem (liApprovalSchemaItemApprovalSchemaId, iApprovalSchemaItemOrder, bApprovalSchemaItemAuthorityManagerOfUser) VALUES (1, 1, 1);
                     INSERT INTO TicketType (TicketType) VALUES ('Request');
                     INSERT INTO TicketState (TicketTypeId, TicketState, TicketStateBehaviorId, IsApprovalState, ApprovalAutoStart, ApprovalSchemaId) VALUES (1, 'Approval', 2, 1, 1, 1)");
                 InWindow(db, form =>
                 {
-                    Select(Field<DataGridView>(form, "masterGrid"), 0);
+                    // The selected schema is replaced, while the grid's current row is another.
+                    var grid = Field<DataGridView>(form, "masterGrid");
+                    grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                    Select(grid, 0);
                     Call(form, "OnReplaceSchema");
                 });
                 string copy = string.Format(Localization.CopyOf, "Std");
-                Assert.Equal(new[] { copy }, Rows(db, "SELECT sApprovalSchema FROM tApprovalSchema WHERE dApprovalSchemaRemoved IS NULL"));
+                Assert.Equal(new[] { copy, "Other" }, Rows(db, "SELECT sApprovalSchema FROM tApprovalSchema WHERE dApprovalSchemaRemoved IS NULL ORDER BY 1"));
                 Assert.Equal(new[] { copy }, Rows(db, "SELECT s.sApprovalSchema FROM TicketState t JOIN tApprovalSchema s ON s.iApprovalSchemaId = t.ApprovalSchemaId"));
                 Assert.Equal(new[] { "1|True|False|||False|False|" }, Rows(db, Steps + "WHERE s.sApprovalSchema = '" + copy + "'"));
             }

@@ -266,8 +266,12 @@ namespace Mimerex.Tests
         public void FrameworkSetupRunsWhereMissingAndIsSkippedWhereInstalled()
         {
             File.WriteAllText(Path.Combine(root, "PC02", "products"), "Microsoft .NET Framework 4.8\t4.8.03761\n");
+            File.WriteAllText(Path.Combine(root, "PC01", "C$", "Temp", "ndp48.exe"), "Microsoft .NET Framework 4.8\t4.8.03761\n");
+            // PC03 lacks the setup at C:\Temp: the remote start fails, and that is an error.
+            Directory.CreateDirectory(Path.Combine(root, "PC03"));
             AddComputer("PC01", true, false, "CORP\\admin");
             AddComputer("PC02", true, true, "");
+            AddComputer("PC03", true, true, "");
             var list = OpenList();
             var results = Field<ListView>(list, "frameworkListView").Items;
             // The workers report on the window's thread, as under Application.Run (Mono's own
@@ -276,7 +280,8 @@ namespace Mimerex.Tests
             using (AnswerPrompts(pc => "secret"))
             {
                 list.InstallFramework("/setups/ndp48.exe");
-                PumpUntil(() => results.Count == 2 && results[0].SubItems[1].Text == "Done" && results[1].SubItems[1].Text.Contains("4.8.3761"));
+                PumpUntil(() => results.Count == 3 && results[0].SubItems[1].Text == "Done" && results[1].SubItems[1].Text.Contains("4.8.3761")
+                    && results[2].SubItems[1].Text == "Error: " + string.Format(ValnoRa.Resources.Localization.InstallExceptionMessage, 9));
             }
             Assert.Matches(@"^\d+\t""C:\\Temp[\\/]ndp48.exe"" /q\s*$", Text("PC01", "processes"));
             Assert.Equal("", Text("PC02", "processes"));

@@ -259,6 +259,22 @@ namespace Mimerex.Tests
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.Equal(new[] { "3" }, Rows(db, "SELECT Removed FROM tColumn WHERE sColumn = 'Room'"));
                 Assert.Throws<SqlException>(() => Rows(db, "SELECT Room FROM tComputerCust"));
+
+                // Of two columns, one cannot be dropped (an index uses it): neither is removed,
+                // the list shows both again, and the error is shown.
+                Rows(db, "CREATE INDEX IX_CostCenter ON tHdTicketCust (CostCenter); SELECT 1");
+                grid.SelectAll();
+                string error = null;
+                Answer("MessageBoxForm", b =>
+                {
+                    Answer("MessageBoxForm", shown => { error = Field<string>(shown, "msgbox_text"); shown.Close(); });
+                    b.DialogResult = DialogResult.Yes;
+                });
+                Click(form, "btnRemove");
+                Assert.Contains("CostCenter", error);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal(new[] { "0" }, Rows(db, "SELECT COUNT(Category) FROM tHdTicketCust"));
+                Assert.Equal(new[] { "0" }, Rows(db, "SELECT COUNT(Removed) FROM tColumn WHERE sTable = 'tHdTicketCust'"));
                 form.Close();
             }
         }

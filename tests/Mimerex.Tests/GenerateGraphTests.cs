@@ -102,8 +102,11 @@ Connector: Closed -> Released
         {
             using (var db = new SqlStandIn())
             {
-                InsertProcess(db.ConnectionString);
+                int process = InsertProcess(db.ConnectionString);
                 Assert.Equal(0, Run(out string output, "/conn", db.ConnectionString, "/processName", "Incident"));
+                Assert.Equal(Flowchart, output);
+                // With both switches, /process wins.
+                Assert.Equal(0, Run(out output, "/conn", db.ConnectionString, "/processName", "Nothing", "/process", process.ToString()));
                 Assert.Equal(Flowchart, output);
             }
         }

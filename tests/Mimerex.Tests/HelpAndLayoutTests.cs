@@ -85,6 +85,19 @@ namespace Mimerex.Tests
             Assert.True(thread.Join(20000));
         }
 
+        [Fact]
+        public void WindowFromCreateIsShownByItsShow()
+        {
+            using (var db = new SqlStandIn())
+            {
+                Settings.ConnectionString = db.ConnectionString;
+                var options = OneInstanceForm.Create<SettingsForm>(null, CultureInfo.GetCultureInfo(1033));
+                options.Show();
+                Assert.True(options.Visible);
+                options.Close();
+            }
+        }
+
         [Theory]
         [InlineData("column")]
         [InlineData("options")]

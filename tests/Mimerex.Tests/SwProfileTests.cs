@@ -71,6 +71,22 @@ namespace Mimerex.Tests
         }
 
         [Fact]
+        public void EnterOnAnEmptyListOpensNothing()
+        {
+            using (var db = new SqlStandIn())
+            {
+                Settings.ConnectionString = db.ConnectionString;
+                var form = new SwProfileForm(CultureInfo.GetCultureInfo(1033));
+                form.Show();
+                var grid = Field<DataGridView>(form, "dgvSwProfile");
+                // The key as the grid raises it.
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+                Assert.Empty(Application.OpenForms.OfType<SwProfileEditForm>());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void ProfileWithProductAndSubprofileIsSavedAndFound()
         {
             using (var db = new SqlStandIn())
@@ -186,8 +202,22 @@ namespace Mimerex.Tests
                 Select(Field<DataGridView>(form, "dgvSwProfile"), 0);
                 Answer("MessageBoxForm", box => box.DialogResult = DialogResult.Yes);
                 Field<ToolStripButton>(form, "tsbtnRemove").PerformClick();
-                Field<ToolStripButton>(form, "tsbtnSave").PerformClick();
+                // Closed with Yes to saving while the database is out of reach: the error is
+                // shown and the window stays open with its changes.
+                Settings.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=mimerex;User ID=mimerex;Password=mimerex;Connect Timeout=2;";
+                string error = null;
+                Answer("MessageBoxForm", box =>
+                {
+                    Answer("MessageBoxForm", shown => { error = Field<string>(shown, "msgbox_text"); shown.Close(); });
+                    box.DialogResult = DialogResult.Yes;
+                });
                 form.Close();
+                Assert.StartsWith("Error: ", error);
+                Assert.False(form.IsDisposed);
+                Settings.ConnectionString = db.ConnectionString;
+                Answer("MessageBoxForm", box => box.DialogResult = DialogResult.Yes);
+                form.Close();
+                Assert.True(form.IsDisposed);
                 dialogs.ForEach(d => d.Dispose());
 
                 Assert.Equal("Office", Scalar(db, "SELECT sSwProfile FROM tSwProfile"));

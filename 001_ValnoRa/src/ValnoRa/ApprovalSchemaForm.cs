@@ -757,7 +757,7 @@ namespace ValnoRa
 
             // The original schema is removed only after its ticket states have been moved to the
             // copy.
-            masterSource.RemoveAt(this.masterGrid.CurrentRow.Index);
+            masterSource.RemoveAt(this.masterSource.Find("iApprovalSchemaId", originalSchemaRow.iApprovalSchemaId));
             
             this.masterGrid.Refresh();
             saveButton.Enabled = true;

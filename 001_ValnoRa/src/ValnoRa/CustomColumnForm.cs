@@ -162,7 +162,7 @@ namespace ValnoRa
             }
             // Under Mono the combos take the row's values only once shown, and the value list under the row is only built on a reset.
             Load += (sender, e) => tColumnBindingSource.ResetBindings(false);
-            string type = this.customColumnDataSet.tType.sTypeColumn.ToString();
+            string type = ((CustomColumnDataSet.tColumnRow)customColumnDataSet.tColumn.Rows[0]).sType;
             this.groupBox1.Enabled = false;
                 if (type == "nvarchar" || type == "int")
                     this.groupBox1.Enabled = true;
@@ -515,11 +515,12 @@ namespace ValnoRa
                     this.tColumnValueTableAdapter.Transaction.Rollback();
                     this.tColumnValueTableAdapter.Transaction = null;
                 }
+                if (openConnection)
+                    sqlConnection.Close();
 
                 throw;
             }
-            // Close the connection only if this method opened it. If an exception is rethrown it
-            // skips this step and the connection stays as it is.
+            // Close the connection only if this method opened it; a rethrow above closes it too.
             if (openConnection && sqlConnection.State == ConnectionState.Open)
             {
                 sqlConnection.Close();
@@ -588,6 +589,8 @@ namespace ValnoRa
                     this.tColumnValueTableAdapter.Transaction.Rollback();
                     this.tColumnValueTableAdapter.Transaction = null;
                 }
+                if (closeConn)
+                    sqlConnection.Close();
 
                 throw;
             }

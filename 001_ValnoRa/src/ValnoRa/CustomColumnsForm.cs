@@ -72,7 +72,7 @@ namespace ValnoRa
                     }
                 }
             }
-            catch (System.Data.SqlClient.SqlException)
+            catch (Exception)
             {
             }
         }
@@ -100,7 +100,8 @@ namespace ValnoRa
 
         void customColumn_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if ((sender as CustomColumnForm).DialogResult == DialogResult.OK)
+            // This list may have been closed while a modeless Modify dialog stayed open.
+            if ((sender as CustomColumnForm).DialogResult == DialogResult.OK && !IsDisposed)
             {
                 // pozapamatuju si selectedRow a reset selection v gridu po akci ve custom form, aby se nastavil spravny zaznam daneho sloupce
                 int rowIndex = 0;
@@ -139,6 +140,7 @@ namespace ValnoRa
             using (System.Data.SqlClient.SqlConnection sq = new System.Data.SqlClient.SqlConnection(Settings.ConnectionString))
             {
                 sq.Open();
+                SqlTransaction transaction = sq.BeginTransaction();
 
                 try
                 {
@@ -147,6 +149,7 @@ namespace ValnoRa
 
                     System.Data.SqlClient.SqlCommand sc = new SqlCommand();
                     sc.Connection = sq;
+                    sc.Transaction = transaction;
 
                     foreach (DataGridViewRow row in grid.SelectedRows)
                     {
@@ -169,10 +172,10 @@ namespace ValnoRa
                         ((DataRowView)row.DataBoundItem).Delete();
                     }
                     // oznaceni sloupcu v tabulce tColumn jako odstranenych
-                    sc = new SqlCommand(string.Format("UPDATE tColumn SET Removed = iColumnId WHERE iColumnId in ({0})", iColumnIdList), sq);
+                    sc = new SqlCommand(string.Format("UPDATE tColumn SET Removed = iColumnId WHERE iColumnId in ({0})", iColumnIdList), sq, transaction);
                     // Reached only if every DROP succeeded; a SqlException from any DROP skips
-                    // this and both deletes. Removed is set to the row's own id instead of
-                    // deleting the tColumn row.
+                    // this and both deletes, and rolls the earlier DROPs back. Removed is set to
+                    // the row's own id instead of deleting the tColumn row.
                     sc.ExecuteNonQuery();
 
                     // mazani z ticketype a ticketstaterequired
@@ -181,10 +184,14 @@ namespace ValnoRa
 
                     sc.CommandText = string.Format("DELETE FROM TicketStateRequiredColumn WHERE ColumnId in ({0})", iColumnIdList);
                     sc.ExecuteNonQuery();
+                    transaction.Commit();
                 }
-                catch (System.Data.SqlClient.SqlException)
+                catch (System.Data.SqlClient.SqlException ex)
                 {
-
+                    // The list is read again, so the columns whose DROP was rolled back show again.
+                    transaction.Rollback();
+                    tColumnTableAdapter.Fill(this.customColumnsDataSet.tColumn);
+                    System.Windows.Forms.MessageBox.Show(ex.Message, "MIMEREX Helpdesk - Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                 }
             }
         }
@@ -246,14 +253,11 @@ namespace ValnoRa
 
         private void grid_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            e.Cancel = false;
-
-            // * delete oznaceneho zaznamu v gridu
-            if (!RemoveAsk())
-            {
-                e.Cancel = true; // zruseni operace mazani
-                return;
-            }
+            // * delete oznaceneho zaznamu v gridu: the grid deletes no row itself. The Delete key
+            // removes the selected columns as the Remove button does, which asks first, drops
+            // them from their tables and is disabled without the right to alter them.
+            e.Cancel = true; // zruseni operace mazani
+            btnRemove.PerformClick();
         }
 
         private void grid_UserDeletedRow(object sender, DataGridViewRowEventArgs e)

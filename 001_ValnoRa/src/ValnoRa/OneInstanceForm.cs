@@ -107,10 +107,10 @@ namespace ValnoRa
         {
             Type type = this.GetType();
             // A second instance of the same type is never shown; focus moves to the registered one
-            // instead.
-            if (!_instances.ContainsKey(type))
+            // instead. The instance that Create registered is shown.
+            if (!_instances.ContainsKey(type) || _instances[type] == this)
             {
-                _instances.Add(type, this);
+                _instances[type] = this;
                 base.Show();
             }
             else
@@ -124,9 +124,9 @@ namespace ValnoRa
         public new void Show(IWin32Window owner)
         {
             Type type = this.GetType();
-            if (!_instances.ContainsKey(this.GetType()))
+            if (!_instances.ContainsKey(this.GetType()) || _instances[type] == this)
             {
-                _instances.Add(this.GetType(), this);
+                _instances[type] = this;
                 base.Show(owner);
             }
             else

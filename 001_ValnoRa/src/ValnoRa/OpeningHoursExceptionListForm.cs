@@ -68,7 +68,8 @@ namespace ValnoRa
                 // discarded row.
                 openingHoursBindSource.SuspendBinding();
                 openingHoursBindSource.CancelEdit();
-                // Under Mono CancelEdit has already dropped the new row.
+                // CancelEdit has already dropped the new row (Mono and .NET); removing it again
+                // would throw and leave the binding suspended.
                 if (openingHoursBindSource.Contains(newRow))
                     openingHoursBindSource.Remove(newRow);
                 openingHoursBindSource.ResumeBinding();
@@ -131,9 +132,9 @@ namespace ValnoRa
         {
             if (!ModifyButton.Enabled)
                 return;
-            // Header clicks give a row index of -1. Selection is reset to the clicked row so
-            // CurrentRow names it when ModifyItem runs.
-            if (e.RowIndex < 0) return;
+            // Header clicks give a row or column index of -1. Selection is reset to the clicked
+            // row so CurrentRow names it when ModifyItem runs.
+            if (e.RowIndex < 0 || e.ColumnIndex < 0) return;
             foreach (var row in Grid.SelectedRows)
             {
                 ((DataGridViewRow)row).Selected = false;

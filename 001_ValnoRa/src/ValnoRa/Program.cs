@@ -178,6 +178,7 @@ namespace ValnoRa
         if (sender != null) { SendKeys.SendWait("^+{LEFT}{BACKSPACE}"); }
 
         e.Handled = true;
+        e.SuppressKeyPress = true;
       }
     }
     

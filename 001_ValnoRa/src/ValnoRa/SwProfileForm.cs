@@ -413,10 +413,9 @@ FROM vProduct AS prod
 
             using (SqlConnection conn = new SqlConnection(Settings.ConnectionString))
             {
-                // A failure to open happens outside the try and is not caught here.
-                conn.Open();
                 try
                 {
+                    conn.Open();
                     SwProfileDataSetTableAdapters.tSwProfileTableAdapter taProfile = new SwProfileDataSetTableAdapters.tSwProfileTableAdapter();
                     SwProfileDataSetTableAdapters.SwProfileProductTableAdapter taProfProd = new SwProfileDataSetTableAdapters.SwProfileProductTableAdapter();
                     SwProfileDataSetTableAdapters.tSwProfileSwProfileTableAdapter taProfProf = new SwProfileDataSetTableAdapters.tSwProfileSwProfileTableAdapter();
@@ -449,9 +448,13 @@ FROM vProduct AS prod
             if (bDataChanged)
             {
                 DialogResult retVal = MessageBox.Show(Localization.ChangesMadeSave, "MIMEREX Admin", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-                // Choosing No writes nothing and closes anyway. ExitApp never cancels closing.
+                // Choosing No writes nothing and closes anyway. A failed save keeps the window open.
                 if (retVal == DialogResult.Yes)
+                {
                     SaveChanges();
+                    if (bDataChanged)
+                        return false;
+                }
             }
 
             bwLoadProductlist.CancelAsync();
@@ -480,6 +483,9 @@ FROM vProduct AS prod
         {
             // edit
             DataRowView drvProf = bsProfile.Current as DataRowView;
+            // An empty list has no profile to edit.
+            if (drvProf == null)
+                return;
             // BeginEdit lets CancelEdit restore this profile row's fields when the dialog is not
             // confirmed.
             drvProf.BeginEdit();
@@ -542,10 +548,12 @@ FROM vProduct AS prod
         /// </summary>
         public bool SubProfileAssigned(int nSubProfileId)
         {
-            // The filter spans the whole link table and stays set on bsProfProf after the call,
-            // which also limits later Find calls on it.
+            // The filter spans the whole link table and is removed again, so later Find calls on
+            // bsProfProf see every link.
             bsProfProf.Filter = string.Format("liMemberSwProfileId={0}", nSubProfileId);
-            if (bsProfProf.Count > 0)
+            int nCount = bsProfProf.Count;
+            bsProfProf.RemoveFilter();
+            if (nCount > 0)
                 return true;
             else
                 return false;

@@ -249,7 +249,9 @@ namespace Mimerex.Admin
                     i--;
                 }
             }
-            if (threads.Count == MaxThreadCount)
+            // Ticks that ran while the credential prompt was open may have filled the slots before
+            // the prompting tick added its own worker, so the count can pass the cap.
+            if (threads.Count >= MaxThreadCount)
             {
                 return;
             }
@@ -287,7 +289,7 @@ namespace Mimerex.Admin
                 {
                     end = false;
                 }
-                if (threads.Count == MaxThreadCount)
+                if (threads.Count >= MaxThreadCount)
                 {
                     break;
                 }
@@ -776,6 +778,7 @@ namespace Mimerex.Admin
                     {
                         if (pass.Password == null)
                         {
+                            _passwordPromptShown = false;
                             return false;
                         }
                         comp.WMIUser = pass.User;

@@ -95,7 +95,7 @@ namespace Mimerex.Admin
                     }
                 }
 
-                string remoteSetupPath = String.Format(
+                string remoteSetupPath = String.Format("{0}",
                     Path.Combine(
                         _wmiConfig.PathAtRemoteComputer,
                         Path.GetFileName(_frameworkSetupPath)));
@@ -132,8 +132,8 @@ namespace Mimerex.Admin
                 ManagementBaseObject inParameters = managementClass.GetMethodParameters("Create");
                 inParameters["CommandLine"] = String.Format("\"{0}\" /q", remoteSetupPath);
                 ManagementBaseObject result = managementClass.InvokeMethod("Create", inParameters, null);
-                // Win32_Process.Create returns 0 on success; any other value skips the wait and
-                // goes straight to cleanup with no error result.
+                // Win32_Process.Create returns 0 on success; any other value skips the wait, gives
+                // an error result and goes straight to cleanup.
                 if (int.Parse(result["ReturnValue"].ToString()) == 0)
                 {
                     int pid = int.Parse(result["ProcessId"].ToString());
@@ -162,10 +162,15 @@ namespace Mimerex.Admin
                                     // relative path so Terminate acts on that one process.
                                     prc.Path.RelativePath = proc.Current["__RELPATH"].ToString();
                                     prc.InvokeMethod("Terminate", new object[] { 0 });
+                                    e.Result = new BackgroundWorkerNotCompleted();
                                 }
                             }
                         } while (count > 0);
                     }
+                }
+                else
+                {
+                    e.Result = new BackgroundWorkerError(new InstallAgentForm.InstallException(UInt32.Parse(result["ReturnValue"].ToString())));
                 }
 
                 // Cleanup also runs after a cancelled or failed start, but not if an exception was
