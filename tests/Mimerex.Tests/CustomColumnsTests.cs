@@ -265,11 +265,7 @@ namespace Mimerex.Tests
                 Rows(db, "CREATE INDEX IX_CostCenter ON tHdTicketCust (CostCenter); SELECT 1");
                 grid.SelectAll();
                 string error = null;
-                Answer("MessageBoxForm", b =>
-                {
-                    Answer("MessageBoxForm", shown => { error = Field<string>(shown, "msgbox_text"); shown.Close(); });
-                    b.DialogResult = DialogResult.Yes;
-                });
+                AnswerYesThenNote(text => error = text);
                 Click(form, "btnRemove");
                 Assert.Contains("CostCenter", error);
                 Assert.Equal(2, grid.Rows.Count);

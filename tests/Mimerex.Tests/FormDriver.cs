@@ -42,5 +42,15 @@ namespace Mimerex.Tests
             timer.Start();
             return timer;
         }
+
+        /// <summary>Answers the next message box Yes, then hands on the text of the box after it and closes that.</summary>
+        internal static void AnswerYesThenNote(Action<string> note)
+        {
+            Answer("MessageBoxForm", box =>
+            {
+                Answer("MessageBoxForm", shown => { note(Field<string>(shown, "msgbox_text")); shown.Close(); });
+                box.DialogResult = DialogResult.Yes;
+            });
+        }
     }
 }

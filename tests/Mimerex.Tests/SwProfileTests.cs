@@ -206,11 +206,7 @@ namespace Mimerex.Tests
                 // shown and the window stays open with its changes.
                 Settings.ConnectionString = "Data Source=127.0.0.1,1;Initial Catalog=mimerex;User ID=mimerex;Password=mimerex;Connect Timeout=2;";
                 string error = null;
-                Answer("MessageBoxForm", box =>
-                {
-                    Answer("MessageBoxForm", shown => { error = Field<string>(shown, "msgbox_text"); shown.Close(); });
-                    box.DialogResult = DialogResult.Yes;
-                });
+                AnswerYesThenNote(text => error = text);
                 form.Close();
                 Assert.StartsWith("Error: ", error);
                 Assert.False(form.IsDisposed);
