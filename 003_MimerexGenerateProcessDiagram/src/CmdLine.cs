@@ -4,12 +4,11 @@ namespace Mimerex.GenerateProcessDiagram
 	{
 		public CmdLine()
 		{
-			// Each index must equal its CmdParam value, since the indexer casts directly.
-			AddParam("db", 0);
-			AddParam("server", 1);
-			AddParam("conn", 2);
-			AddParam("process", 3);
-			AddParam("processName", 4);
+			AddParam("db", (int) CmdParam.db);
+			AddParam("server", (int) CmdParam.server);
+			AddParam("conn", (int) CmdParam.conn);
+			AddParam("process", (int) CmdParam.process);
+			AddParam("processName", (int) CmdParam.processName);
 		}
 
 		new public Mimerex.CmdLine.CmdLineParameter this[CmdParam cmdParam]
