@@ -49,7 +49,6 @@ namespace Mimerex.GenerateProcessDiagram
         /// </summary>
         private static bool GetProcessId()
         {
-            bool processFound;
             try
             {
                 con = new SqlConnection(ConStr);
@@ -68,7 +67,6 @@ namespace Mimerex.GenerateProcessDiagram
                 }
                 else if (CmdLine[CmdParam.processName].IsPresent)
                 {
-                    processFound = false;
                     using (SqlCommand cmd = new SqlCommand("\r\n                          SELECT id \r\n                          FROM dbo.TicketType t\r\n                          WHERE t.TicketType = @TicketType;\r\n                        ", con))
                     {
                         SqlDataReader reader = null;                        
@@ -78,7 +76,7 @@ namespace Mimerex.GenerateProcessDiagram
                         try
                         {
                             reader = cmd.ExecuteReader();
-                            // A missing row or a NULL id leaves processFound false.
+                            // A missing row or a NULL id returns false below.
                             if (reader.Read() && reader[0] != DBNull.Value)
                             {
                                 processId = (int)reader[0];
@@ -101,7 +99,7 @@ namespace Mimerex.GenerateProcessDiagram
                     return false;
                 }
                 
-                return processFound;
+                return false;
             }
             catch (Exception e)
             {
