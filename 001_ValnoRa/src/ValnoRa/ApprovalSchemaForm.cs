@@ -237,9 +237,9 @@ namespace ValnoRa
         /// <param name="e"></param>
         private void nameEdit_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Character 27 is Escape. Cancelling reverts every bound field of the current schema
-            // that has not been committed.
-            if (e.KeyChar == (char)27)
+            // Cancelling reverts every bound field of the current schema that has not been
+            // committed.
+            if (e.KeyChar == (char)Keys.Escape)
             {
                 masterSource.CancelEdit();
             }
