@@ -22,25 +22,25 @@ namespace ValnoRa {
 			this.OnlyRequesterOrHisManagerCheckBox.DataBindings.Add("Checked", _itemSource, "OnlyRequesterOrHisManager", false, DataSourceUpdateMode.OnValidation, false);
 			// The cast assumes the current item of _itemSource is a row of tApprovalSchemaItem,
 			// and it throws if it is not.
-			ApprovalSchemaDataSet.tApprovalSchemaItemRow n = (ApprovalSchemaDataSet.tApprovalSchemaItemRow)((DataRowView)_itemSource.Current).Row;
+			ApprovalSchemaDataSet.tApprovalSchemaItemRow step = (ApprovalSchemaDataSet.tApprovalSchemaItemRow)((DataRowView)_itemSource.Current).Row;
 			// A null role id counts as 0, and only a positive id selects the role option.
-			int r = n.IsliApprovalSchemaItemAuthorityRoleIdNull() ? 0 : n.liApprovalSchemaItemAuthorityRoleId;
-			if (r > 0) {
+			int roleId = step.IsliApprovalSchemaItemAuthorityRoleIdNull() ? 0 : step.liApprovalSchemaItemAuthorityRoleId;
+			if (roleId > 0) {
 				this.RoleRadio.Checked = true;
-				this.RoleCombo.SelectedValue = r;
-			} else if (!n.IssCustomNull()) {
+				this.RoleCombo.SelectedValue = roleId;
+			} else if (!step.IssCustomNull()) {
 				this.CustomRadio.Checked = true;
-				this.CustomText.Text = n.sCustom;
+				this.CustomText.Text = step.sCustom;
 			}
-			if (!n.IssApprovalSchemaItemCustomUrlNull()) {
-				this.CustomForm.Text = n.sApprovalSchemaItemCustomUrl;
+			if (!step.IssApprovalSchemaItemCustomUrlNull()) {
+				this.CustomForm.Text = step.sApprovalSchemaItemCustomUrl;
 			}
 
-			if (!n.IsnExpirationHoursNull()) {
-                this.numericUpDown1.Value = Convert.ToInt32(n.nExpirationHours);
+			if (!step.IsnExpirationHoursNull()) {
+                this.numericUpDown1.Value = Convert.ToInt32(step.nExpirationHours);
 			}
-			this.AutoApproveByRequesterCheckBox.Enabled = !n.IsliApprovalSchemaItemAuthorityRoleIdNull() || !n.IssCustomNull();
-			this.OnlyRequesterOrHisManagerCheckBox.Enabled = r > 0;
+			this.AutoApproveByRequesterCheckBox.Enabled = !step.IsliApprovalSchemaItemAuthorityRoleIdNull() || !step.IssCustomNull();
+			this.OnlyRequesterOrHisManagerCheckBox.Enabled = roleId > 0;
 		}
 
 		private void RoleRadio_CheckedChanged(object sender, EventArgs e) {
