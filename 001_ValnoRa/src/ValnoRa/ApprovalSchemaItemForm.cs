@@ -305,7 +305,7 @@ namespace ValnoRa {
 		}
 		#endregion ---------- Konstruktory, metody ----------
 
-		#region ---------- promìnné, konstanty, enumy ----------
+		#region ---------- proměnné, konstanty, enumy ----------
 		private BindingSource _itemSource;
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.RadioButton RootManagerRadio;
@@ -321,7 +321,7 @@ namespace ValnoRa {
 		private System.Windows.Forms.CheckBox AutoApproveByRequesterCheckBox;
 		private System.Windows.Forms.RadioButton RequesterRadio;
 		private CheckBox OnlyRequesterOrHisManagerCheckBox;
-		#endregion ---------- promìnné, konstanty, enumy ----------
+		#endregion ---------- proměnné, konstanty, enumy ----------
 
 	}
 }
