@@ -592,7 +592,7 @@ namespace ValnoRa
                 // the relation to tRole.
                 newStep.SetParentRow((selectRoleForm.tRoleBindingSource.Current as DataRowView).Row);
 
-                newStep.AutoApproveByRequester = selectRoleForm.AutoApproeByRequester;
+                newStep.AutoApproveByRequester = selectRoleForm.AutoApproveByRequester;
 
                 saveButton.Enabled = true;
                 detailSource.EndEdit();

@@ -16,7 +16,7 @@ namespace ValnoRa
         /// <summary>
         /// Whether the requester approves the step automatically.
         /// </summary>
-        public bool AutoApproeByRequester
+        public bool AutoApproveByRequester
         {
             get { return autoApproveByRequesterCheck.Checked; }
         }
