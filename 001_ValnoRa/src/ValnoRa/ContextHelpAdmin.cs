@@ -85,10 +85,8 @@ namespace ValnoRa
 		{
 			var alvaoversion = GetMimerexCurrentVersion();
 			var lang = GetLanguage();
-			// Converts the enum to its underlying integer so it can index the URL list; a value
-			// past the list end throws.
-			var _wIDD = Convert.ChangeType(wIDD, wIDD.GetTypeCode());
-			var path = mapURL[(int)_wIDD];
+			// A value past the list end throws.
+			var path = mapURL[(int)wIDD];
 			return string.Format("{0}/{1}/{2}/{3}", MIMEREX_DOC_URL, lang, alvaoversion, path);
 		}
     }
