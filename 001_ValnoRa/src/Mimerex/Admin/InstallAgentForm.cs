@@ -500,7 +500,7 @@ namespace Mimerex.Admin
                     // Path of the package as seen by the target, because Win32_Product.Install
                     // runs there. WMIPackagePath "C:\Temp" and package "D:\pkgs\agent.msi" give
                     // "C:\Temp\agent.msi".
-                    string localPath = string.Format("{0}", Path.Combine(computer.WMIPackagePath, Path.GetFileName(_package)));
+                    string localPath = Path.Combine(computer.WMIPackagePath, Path.GetFileName(_package));
                     // UNC path used from this machine to copy and delete the package. Computer
                     // PC01 with WMIRemotePath "C$\Temp" gives "\\PC01\C$\Temp\agent.msi".
                     string remotePath = string.Format("\\\\{0}\\{1}\\{2}", computer.Name, computer.WMIRemotePath, Path.GetFileName(_package));
@@ -803,7 +803,6 @@ namespace Mimerex.Admin
             }
             else
             {
-                SecureString pass = _knownPasswords[comp.WMIUser];
                 comp.Password = _knownPasswords[comp.WMIUser];
                 return true;
             }

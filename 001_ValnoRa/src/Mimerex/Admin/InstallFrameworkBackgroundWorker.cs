@@ -95,10 +95,9 @@ namespace Mimerex.Admin
                     }
                 }
 
-                string remoteSetupPath = String.Format("{0}",
-                    Path.Combine(
+                string remoteSetupPath = Path.Combine(
                         _wmiConfig.PathAtRemoteComputer,
-                        Path.GetFileName(_frameworkSetupPath)));
+                        Path.GetFileName(_frameworkSetupPath));
                 // UNC path the local machine copies through; remoteSetupPath is the same file as
                 // seen from the remote machine, so the two must point at one share.
                 string remoteSetupUNCPath = String.Format(@"\\{0}\{1}\{2}",
