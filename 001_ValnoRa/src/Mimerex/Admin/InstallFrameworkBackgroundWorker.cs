@@ -194,9 +194,9 @@ namespace Mimerex.Admin
             public SecureString Password;
             public bool Successful;
 
-            public PasswordPromptEventArgs(PasswordForm pForum)
+            public PasswordPromptEventArgs(PasswordForm passwordForm)
             {
-                this.PasswordForm = pForum;
+                this.PasswordForm = passwordForm;
             }
         }
         public event EventHandler<PasswordPromptEventArgs> PasswordPrompt;
