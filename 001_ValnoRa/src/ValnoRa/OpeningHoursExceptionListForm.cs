@@ -51,10 +51,10 @@ namespace ValnoRa
             // passes the dialog's start-before-end check.
             var newRow = openingHoursBindSource.AddNew();
             openingHoursBindSource.Position = openingHoursBindSource.IndexOf(newRow); // Mono leaves it unmoved
-            OpeningHoursDataSet.tOpeningHoursExceptionRow noteRow =
+            OpeningHoursDataSet.tOpeningHoursExceptionRow exceptionRow =
                 OpeningHoursDataSet.tOpeningHoursExceptionRow.Get(openingHoursBindSource.Current);
-            noteRow.dFrom = DateTime.Now;
-            noteRow.dTo = DateTime.Now.AddDays(1);
+            exceptionRow.dFrom = DateTime.Now;
+            exceptionRow.dTo = DateTime.Now.AddDays(1);
             var dialog = new OpeningHoursExceptionForm(openingHoursBindSource);
             if (dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
