@@ -148,7 +148,7 @@ namespace ValnoRa
                         newRow.sColumn = Localization.MyColumn2 + (maxIndex + 1); // "myColumn1"
                         newRow.sTitle = Localization.MyColumn1 + " " + (maxIndex + 1);
                     }
-                    newRow.sTable = table != null ? table : Mimerex.Helpdesk.CustomColumn.CustomTables[0][0]; 
+                    newRow.sTable = table != null ? table : Mimerex.Helpdesk.CustomColumn.CustomTables[(int)CustomColumn.TableIndex.HdTicket][0]; 
                     newRow.sType = "nvarchar";
                     newRow.nLength = 256;
                     newRow.Localize = false;
