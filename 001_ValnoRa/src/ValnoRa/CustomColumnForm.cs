@@ -430,7 +430,8 @@ namespace ValnoRa
                     columnValueRow.nOrder = nOrder;
                     nOrder++;
                     // Parents come off the stack before their children. By the time a child is
-                    // written, its parent's id has already been copied back into the node at 371.
+                    // written, its parent's id has already been copied back into the node after
+                    // the parent's update.
                     if (current.Parent != null)
                     {
                         columnValueRow.ParentValue = ((ColumnValueTreeNode)current.Parent).Id;
