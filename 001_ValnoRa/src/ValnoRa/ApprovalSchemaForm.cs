@@ -535,14 +535,11 @@ namespace ValnoRa
                 masterRow = (this.masterSource.Current as DataRowView).Row as ApprovalSchemaDataSet.tApprovalSchemaRow;
             }
 
-            TextBox nameControl = nameEdit;
-            TextBox descControl = descriptionEdit;
-
             // A null ticket count counts as unused. With no current schema, all edit controls are
             // disabled.
             bool enableSchemaEditControls = (masterRow != null) && (masterRow.IsiApprovalSchemaTicketCountNull() || masterRow.iApprovalSchemaTicketCount == 0);
 
-            descControl.Enabled = nameControl.Enabled = detailToolStrip.Enabled = autoApproveSameApproverCheck.Enabled = enableSchemaEditControls;
+            descriptionEdit.Enabled = nameEdit.Enabled = detailToolStrip.Enabled = autoApproveSameApproverCheck.Enabled = enableSchemaEditControls;
         }
 
         /// <summary>
