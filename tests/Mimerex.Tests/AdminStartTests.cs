@@ -104,6 +104,7 @@ namespace Mimerex.Tests
                 }
                 finally
                 {
+                    Application.OpenForms.OfType<SwProfileForm>().ToList().ForEach(FormDriver.WaitForProductList);
                     Application.OpenForms.Cast<Form>().ToList().ForEach(f => f.Close());
                 }
             }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using ValnoRa;
 
 namespace Mimerex.Tests
 {
@@ -23,6 +24,16 @@ namespace Mimerex.Tests
         {
             typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(key) });
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// Pumps messages until the window's product list has loaded (20 s at most), so that no load
+        /// outlives the test's database and shows its error in a later test.
+        /// </summary>
+        internal static void WaitForProductList(SwProfileForm form)
+        {
+            for (var end = DateTime.Now.AddSeconds(20); !form.ProductListReady && DateTime.Now < end; )
+                Application.DoEvents();
         }
 
         /// <summary>

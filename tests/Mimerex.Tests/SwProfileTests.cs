@@ -47,8 +47,7 @@ namespace Mimerex.Tests
             Settings.ConnectionString = db.ConnectionString;
             var form = new SwProfileForm(CultureInfo.GetCultureInfo(1033));
             form.Show();
-            for (var end = DateTime.Now.AddSeconds(20); !form.ProductListReady && DateTime.Now < end; )
-                Application.DoEvents();
+            WaitForProductList(form);
             return form;
         }
 
@@ -82,6 +81,7 @@ namespace Mimerex.Tests
                 // The key as the grid raises it.
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
                 Assert.Empty(Application.OpenForms.OfType<SwProfileEditForm>());
+                WaitForProductList(form);
                 form.Close();
             }
         }
